@@ -21,5 +21,23 @@ namespace Common.Resources.Common
             return getBarCodeCRC32(myString, 0);
 
         }
+
+        /// <summary>
+        /// CRC-32 (zlib/IEEE) of the UTF-8 bytes, continued from the running CRC crc (0 starts),
+        /// as the unsigned value in decimal digits.
+        /// </summary>
+        public static String getBarCodeCRC32(String myString, int crc)
+        {
+            uint c = ~(uint)crc;
+            foreach (byte b in System.Text.Encoding.UTF8.GetBytes(myString))
+            {
+                c ^= b;
+                for (int k = 0; k < 8; k++)
+                {
+                    c = (c & 1) != 0 ? (c >> 1) ^ 0xEDB88320 : c >> 1;
+                }
+            }
+            return (~c).ToString();
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace Common.Resources.Common
 
 
 
-        public static DateTime TranslateStringToDate(string dateIn)
+        public static DateTime TranslateStringToDate(this string dateIn)
         {
 
             // Ten chars with any separators. A '-' or '/' at index 2 means the input is
