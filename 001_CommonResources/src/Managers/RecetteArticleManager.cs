@@ -24,7 +24,7 @@ namespace Common.Resources.Managers
                 // Field order is ID of the recipe line, article ID, then quantity at index 3 and
                 // label at index 2, matching the constructor's argument order rather than the
                 // SELECT order.
-                l.Add(new RecetteArticle(res.Split(';')[i].Split('|')[0], res.Split(';')[i].Split('|')[1], r.getDBID(), Double.Parse(res.Split(';')[i].Split('|')[3]), res.Split(';')[i].Split('|')[2]));
+                l.Add(new RecetteArticle(res.Split(';')[i].Split('|')[0], res.Split(';')[i].Split('|')[1], r.getDBID(), Double.Parse(res.Split(';')[i].Split('|')[3].Replace('.', ',')), res.Split(';')[i].Split('|')[2]));
             }
             return l;
         }

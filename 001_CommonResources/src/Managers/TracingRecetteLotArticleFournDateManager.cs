@@ -33,9 +33,8 @@ namespace Common.Resources.Managers
 
         public static bool UpdateTracingRecetteLotArticleFournDate(string DBID, string IDTracingRecetteLot, string IDArticleCmd, string IDTracingFournisseurDate, Double QTE)
         {
-            // QTE is written with the current culture's number format; under a culture using a
-            // decimal comma, 1.5 is sent as '1,5'.
-            return SQLQuery.FnExecUpdateQuery("UPDATE `TracingRecetteLotArticleFournDate` SET `IDTracingRecetteLot` = '" + SqlText.Escape(IDTracingRecetteLot) + "', `IDArticleCmd` = '" + SqlText.Escape(IDArticleCmd) + "', `IDTracingFournisseurDate` = '" + SqlText.Escape(IDTracingFournisseurDate) + "', `QTE` = '"+QTE+"' WHERE `TracingRecetteLotArticleFournDate`.`ID` = '" + SqlText.Escape(DBID) + "' ; ");
+            // QTE goes to SQL with a '.' decimal point, whatever the culture.
+            return SQLQuery.FnExecUpdateQuery("UPDATE `TracingRecetteLotArticleFournDate` SET `IDTracingRecetteLot` = '" + SqlText.Escape(IDTracingRecetteLot) + "', `IDArticleCmd` = '" + SqlText.Escape(IDArticleCmd) + "', `IDTracingFournisseurDate` = '" + SqlText.Escape(IDTracingFournisseurDate) + "', `QTE` = '"+QTE.ToString().Replace(",", ".")+"' WHERE `TracingRecetteLotArticleFournDate`.`ID` = '" + SqlText.Escape(DBID) + "' ; ");
         }
      
         /// <summary>
@@ -44,7 +43,7 @@ namespace Common.Resources.Managers
         /// </summary>
         public static TracingRecetteLotArticleFournDate CreateNewTracingRecetteLotArticleFournDateAndSaveToDB(string IDTracingRecetteLot, string IDArticleCmd,  string IDTracingFournisseurDate,  double QTE)
         {
-            int trainArticleFournJOurID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE + "' );");
+            int trainArticleFournJOurID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE.ToString().Replace(",", ".") + "' );");
 
             if (trainArticleFournJOurID == 0)
                 return null;
@@ -71,7 +70,7 @@ namespace Common.Resources.Managers
             if (DBID == 0)
                 return null;
 
-            if (SQLQuery.FnExecUpdateQuery("UPDATE `TracingRecetteLotArticleFournDate` SET   `QTE` = '" + QTE + "'  WHERE `TracingRecetteLotArticleFournDate`.`ID` = '" + DBID + "' ; "))
+            if (SQLQuery.FnExecUpdateQuery("UPDATE `TracingRecetteLotArticleFournDate` SET   `QTE` = '" + QTE.ToString().Replace(",", ".") + "'  WHERE `TracingRecetteLotArticleFournDate`.`ID` = '" + DBID + "' ; "))
             {
                 return GetTracingRecetteLotArticleFournDateForID(DBID);
             }
@@ -99,7 +98,7 @@ namespace Common.Resources.Managers
             if (DBID == 0)
                 return null;
 
-            if (SQLQuery.FnExecUpdateQuery("UPDATE `TracingRecetteLotArticleFournDate` SET `IDTracingFournisseurDate` = '" + SqlText.Escape(IDTracingFournisseurDate) + "', `QTE` = '" + QTE + "'  WHERE `TracingRecetteLotArticleFournDate`.`ID` = '" + DBID + "' ; "))
+            if (SQLQuery.FnExecUpdateQuery("UPDATE `TracingRecetteLotArticleFournDate` SET `IDTracingFournisseurDate` = '" + SqlText.Escape(IDTracingFournisseurDate) + "', `QTE` = '" + QTE.ToString().Replace(",", ".") + "'  WHERE `TracingRecetteLotArticleFournDate`.`ID` = '" + DBID + "' ; "))
             {
                 return GetTracingRecetteLotArticleFournDateForID(DBID);
             }
@@ -111,7 +110,7 @@ namespace Common.Resources.Managers
         /// </summary>
         public static TracingRecetteLotArticleFournDate CreateNewTracingRecetteLotArticleFournDateForBarCodeAndDate(string IDTracingRecetteLot, string IDArticleCmd, string IDTracingFournisseurDate, double QTE)
         {
-            int trainArticleFournJOurID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE + "' );");
+            int trainArticleFournJOurID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE.ToString().Replace(",", ".") + "' );");
 
             if (trainArticleFournJOurID == 0)
                 return null;
@@ -136,7 +135,7 @@ namespace Common.Resources.Managers
 
             // The article ID passed is the joined one at index 5; the stored recipe-line ID at
             // index 2 goes last.
-            return new TracingRecetteLotArticleFournDate(res.Split('|')[0], res.Split('|')[1], res.Split('|')[5], res.Split('|')[3], Double.Parse(res.Split('|')[4]), res.Split('|')[2]);
+            return new TracingRecetteLotArticleFournDate(res.Split('|')[0], res.Split('|')[1], res.Split('|')[5], res.Split('|')[3], Double.Parse(res.Split('|')[4].Replace('.', ',')), res.Split('|')[2]);
         }
 
 
