@@ -152,9 +152,8 @@ namespace Common.Resources.Managers
             {
                 EZH_Planning_Horaire ezh_Planning_Horaire = new EZH_Planning_Horaire(responseGOT.Split(';')[i].Split('|')[0], responseGOT.Split(';')[i].Split('|')[1], TranslateDate.TranslateStringToDateTime(responseGOT.Split(';')[i].Split('|')[2]), TranslateDate.TranslateStringToDateTime(responseGOT.Split(';')[i].Split('|')[3]), Int32.Parse(responseGOT.Split(';')[i].Split('|')[4]), Int32.Parse(responseGOT.Split(';')[i].Split('|')[5]), responseGOT.Split(';')[i].Split('|')[6] , myBoolParser.Parse(responseGOT.Split(';')[i].Split('|')[7]));
 
-                // Parsed with the device culture; a rate written with '.' fails or misreads under
-                // a ',' decimal culture.
-                ezh_Planning_Horaire.rate = float.Parse(responseGOT.Split(';')[i].Split('|')[8]);
+                // The rate comes back with '.', swapped for ',' like the hours.
+                ezh_Planning_Horaire.rate = float.Parse(responseGOT.Split(';')[i].Split('|')[8].Replace('.', ','));
                 listPlanningHoraire.Add(ezh_Planning_Horaire);
             }
             return listPlanningHoraire;

@@ -782,11 +782,9 @@ namespace Common.Resources.Objects
 		/// </summary>
 		public Boolean isFired(String YYYYMMDD)
 		{
-			DateTime xd = TranslateDate.TranslateStringToDate(YYYYMMDD);
+			int donetwo = int.Parse(this.DateOut.Substring(4, 4) + this.DateOut.Substring(2, 2) + this.DateOut.Substring(0, 2));
 
-			int donetwo = int.Parse(TranslateDate.TranslateStringToDate(this.DateOut.Substring(4, 4) + this.DateOut.Substring(2, 2) + this.DateOut.Substring(0, 2)).ToString("yyyyMMdd"));
-
-			if (donetwo < int.Parse(xd.ToString("yyyyMMdd")))
+			if (donetwo < int.Parse(YYYYMMDD))
 			{
 				return true;
 			}
