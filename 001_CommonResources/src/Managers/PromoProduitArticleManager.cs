@@ -9,8 +9,7 @@ namespace Common.Resources.Managers
 	public static class PromoProduitArticleManager
 	{
 		/// <summary>
-		/// Active articles in Ordre order. QTE is parsed as double, so its format must suit the
-		/// current culture.
+		/// Active articles in Ordre order. QTE's decimal point becomes a comma before double.Parse.
 		/// </summary>
 		public static List<PromoProduitArticle> GetPromoProduitArticleListForIDPromoProduit (int DBIDProduit)
 		{
@@ -26,7 +25,7 @@ namespace Common.Resources.Managers
 			{
 				PromoProduitArticle prodVendu = new PromoProduitArticle(int.Parse(listArt.Split(';')[i].Split('|')[0])
 					, int.Parse(listArt.Split(';')[i].Split('|')[1])
-					, double.Parse(listArt.Split(';')[i].Split('|')[2])
+					, double.Parse(listArt.Split(';')[i].Split('|')[2].Replace('.', ','))
 					);
 				listF.Add(prodVendu);
 			}

@@ -164,7 +164,7 @@ namespace Common.Resources.Objects
             {
                 // Replacing "," with "." keeps decimals valid in SQL under a comma-decimal
                 // culture. An update always resets ValidBureau to 0.
-                SQLQuery = "UPDATE `HISTORY_article_cmd` SET `NombreStock` = '" + nombreStock.ToString().Replace(",", ".") + "', `NombreACommander` = '" + NombreCmd + "' , `ValidEmployee` = '" + iempvalid + "' , `ValidBureau` = '0' , `CommentaireCmdNotOK` = '" + EscapeSql(CommentaireCmdNotOK) + "', `NombreACommanderPromo` = '"+QTEACommanderForPromo+"' WHERE  `HISTORY_article_cmd`.`DateCreation` = '" + DateCreation.ToString("yyyy-MM-dd") + "' AND `HISTORY_article_cmd`.`IDArticleCmd` = '" + EscapeSql(IDArticle) + "'   ; ";
+                SQLQuery = "UPDATE `HISTORY_article_cmd` SET `NombreStock` = '" + nombreStock.ToString().Replace(",", ".") + "', `NombreACommander` = '" + NombreCmd.ToString().Replace(",", ".") + "' , `ValidEmployee` = '" + iempvalid + "' , `ValidBureau` = '0' , `CommentaireCmdNotOK` = '" + EscapeSql(CommentaireCmdNotOK) + "', `NombreACommanderPromo` = '"+QTEACommanderForPromo.ToString().Replace(",", ".")+"' WHERE  `HISTORY_article_cmd`.`DateCreation` = '" + DateCreation.ToString("yyyy-MM-dd") + "' AND `HISTORY_article_cmd`.`IDArticleCmd` = '" + EscapeSql(IDArticle) + "'   ; ";
 
                 if (global::Common.Resources.Common.SQLQuery.FnExecUpdateQuery(SQLQuery))
                 {
@@ -197,7 +197,7 @@ namespace Common.Resources.Objects
             }
             else
             {
-                SQLQuery = "INSERT INTO `HISTORY_article_cmd` (`ID`, `IDArticleCmd`, `IDEmployee`, `DateCreation`, `TimeCreation`,    `NombreStock`, `NombreACommander`,  `ValidBureau`, `ValidEmployee`,`IDMainPos`, `IDDevice`, `CommentaireCmdNotOK`, `NombreACommanderPromo` , `PrixAchatHistory` ) VALUES(NULL, '" + articleCmd.GetDBID() + "' , '" + DeviceMappingManager.getEmployeeIDForDevice(IDDevice) + "', '" + DateCreation.ToString("yyyy-MM_dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + nombreStock.ToString().Replace(",", ".") + "',   '" + NombreCmd + "'   ,    '" + ibhvalid + "' ,    '" + iempvalid + "'       ,    '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "',  '" + EscapeSql(CommentaireCmdNotOK) + "',  '" + QTEACommanderForPromo + "',  '" + articleCmd.GetPrix().ToString().Replace(",", ".") + "'     );";
+                SQLQuery = "INSERT INTO `HISTORY_article_cmd` (`ID`, `IDArticleCmd`, `IDEmployee`, `DateCreation`, `TimeCreation`,    `NombreStock`, `NombreACommander`,  `ValidBureau`, `ValidEmployee`,`IDMainPos`, `IDDevice`, `CommentaireCmdNotOK`, `NombreACommanderPromo` , `PrixAchatHistory` ) VALUES(NULL, '" + articleCmd.GetDBID() + "' , '" + DeviceMappingManager.getEmployeeIDForDevice(IDDevice) + "', '" + DateCreation.ToString("yyyy-MM_dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + nombreStock.ToString().Replace(",", ".") + "',   '" + NombreCmd.ToString().Replace(",", ".") + "'   ,    '" + ibhvalid + "' ,    '" + iempvalid + "'       ,    '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "',  '" + EscapeSql(CommentaireCmdNotOK) + "',  '" + QTEACommanderForPromo.ToString().Replace(",", ".") + "',  '" + articleCmd.GetPrix().ToString().Replace(",", ".") + "'     );";
 
                 // A result of zero or less means the insert failed, and the method returns false.
                 int idHAC = global::Common.Resources.Common.SQLQuery.FnExecInsertQueryREturnID(SQLQuery);
