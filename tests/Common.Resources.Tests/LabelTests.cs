@@ -135,6 +135,7 @@ namespace Common.Resources.Tests
             Assert.Equal("Vinaigre de vin", vinegar.ToString());
             Assert.Equal(0.25, vinegar.getQTE());
             Assert.Null(recipe.getNextRecetteArticle());
+            Assert.Null(recipe.getNextRecetteArticle());
             Assert.Equal("Vinaigre de vin", recipe.getPreviousRecetteArticle().ToString());
             Assert.Equal("Huile de tournesol", recipe.getPreviousRecetteArticle().ToString());
             Assert.Equal(0.5, recipe.getQTEArticleForArticleID("3000"));

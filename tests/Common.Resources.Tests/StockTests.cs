@@ -44,8 +44,9 @@ namespace Common.Resources.Tests
             ArticleCmd second = ArticleCmdManager.GetNextArticleForPOS(first.GetOrder(), pos);
             ArticleCmd third = ArticleCmdManager.GetNextArticleForPOS(second.GetOrder(), pos);
             Assert.Equal(new[] { "Baguette", "Croissant", "Jus d'orange" }, Names(new[] { first, second, third }));
+            Assert.Equal(new[] { "R2001", "R2002", "R2003" }, new[] { first, second, third }.Select(a => a.getRefererence()));
             Assert.Null(ArticleCmdManager.GetNextArticleForPOS(third.GetOrder(), pos));
-            Assert.Equal("Croissant", ArticleCmdManager.GetPreviousArticleForPOS(third.GetOrder(), pos).GetLibelle());
+            Assert.Equal("R2002", ArticleCmdManager.GetPreviousArticleForPOS(third.GetOrder(), pos).getRefererence());
             Assert.Equal(3, ArticleCmdManager.GetAmountArticlesForPOS(pos));
 
             // 7.5 counted, over two use-by dates; StockMin 10 and Arrondis 0.3: 2.5 goes up to 3.
@@ -65,6 +66,7 @@ namespace Common.Resources.Tests
             // Without the articles counted today the walk starts at the second one.
             ArticleCmd todo = ArticleCmdManager.GetFirstArticleForPOSWithoutStock(pos);
             Assert.Equal("Croissant", todo.GetLibelle());
+            Assert.Equal("R2002", todo.getRefererence());
             Assert.Equal("Jus d'orange", ArticleCmdManager.GetNextArticleForPOSWithoutStock(todo.GetOrder(), pos, todo.GetDBID()).GetLibelle());
             Assert.Null(ArticleCmdManager.GetPreviousArticleForPOSWithoutStock(todo.GetOrder(), pos));
             Assert.Equal(1, HISTORY_ArticleCmd.GetAmountArticlesOrderForPOSAndDay(DateTime.Today, pos));

@@ -240,9 +240,7 @@ namespace Common.Resources.Managers
         public static ArticleCmd GetNextArticleForPOSWithoutStock(int CurrentOrder, string IDMainPOS, string currentDBID)
         {
 
-            // This query does not select Reference, so GetArticle's eleventh column is out of
-            // range for its results.
-            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre>='" + CurrentOrder + "' " +
+            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat, Article_cmd.Reference  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre>='" + CurrentOrder + "' " +
                 "AND Article_cmd.ID<>'" + EscapeSql(currentDBID) + "'   AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'  AND Article_cmd.Active='1'" +
                 "          AND(SELECT COUNT(*) FROM HISTORY_article_cmd WHERE HISTORY_article_cmd.IDArticleCmd = Article_cmd.ID AND HISTORY_article_cmd.DateCreation = '" + DateTime.Today.ToString("yyyy-MM-dd") + "') = 0 " +
             "ORDER BY Ordre ASC LIMIT 1"));
@@ -255,7 +253,7 @@ namespace Common.Resources.Managers
        public static ArticleCmd GetNextArticleForPOS(int CurrentOrder, string IDMainPOS)
         {
 
-            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre>'" + CurrentOrder + "'  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'  AND Article_cmd.Active='1' ORDER BY Ordre ASC LIMIT 1"));
+            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat, Article_cmd.Reference FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre>'" + CurrentOrder + "'  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'  AND Article_cmd.Active='1' ORDER BY Ordre ASC LIMIT 1"));
 
         }
 
@@ -263,13 +261,13 @@ namespace Common.Resources.Managers
         public static ArticleCmd GetFirstArticleForPOS(string IDMainPOS)
         {
 
-            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' ORDER BY Ordre ASC LIMIT 1 ; "));
+            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat, Article_cmd.Reference  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' ORDER BY Ordre ASC LIMIT 1 ; "));
           
         }
         public static ArticleCmd GetFirstArticleForPOSWithoutStock(string IDMainPOS)
         {
 
-            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1'  AND(SELECT COUNT(*) FROM HISTORY_article_cmd WHERE HISTORY_article_cmd.IDArticleCmd = Article_cmd.ID AND HISTORY_article_cmd.DateCreation = '" + DateTime.Today.ToString("yyyy-MM-dd") + "') = 0 ORDER BY Ordre ASC LIMIT 1 ; "));
+            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat, Article_cmd.Reference  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1'  AND(SELECT COUNT(*) FROM HISTORY_article_cmd WHERE HISTORY_article_cmd.IDArticleCmd = Article_cmd.ID AND HISTORY_article_cmd.DateCreation = '" + DateTime.Today.ToString("yyyy-MM-dd") + "') = 0 ORDER BY Ordre ASC LIMIT 1 ; "));
 
         }
 
@@ -434,14 +432,14 @@ namespace Common.Resources.Managers
         public static ArticleCmd GetPreviousArticleForPOSWithoutStock(int CurrentOrder, string IDMainPOS)
         {
 
-            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre<'" + CurrentOrder + "'  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'  AND Article_cmd.Active='1' AND(SELECT COUNT(*) FROM HISTORY_article_cmd WHERE HISTORY_article_cmd.IDArticleCmd = Article_cmd.ID AND HISTORY_article_cmd.DateCreation = '" + DateTime.Today.ToString("yyyy-MM-dd") + "') = 0  ORDER BY Ordre DESC LIMIT 1"));
+            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat, Article_cmd.Reference FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre<'" + CurrentOrder + "'  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'  AND Article_cmd.Active='1' AND(SELECT COUNT(*) FROM HISTORY_article_cmd WHERE HISTORY_article_cmd.IDArticleCmd = Article_cmd.ID AND HISTORY_article_cmd.DateCreation = '" + DateTime.Today.ToString("yyyy-MM-dd") + "') = 0  ORDER BY Ordre DESC LIMIT 1"));
 
         }
 
         public static ArticleCmd GetPreviousArticleForPOS(int CurrentOrder, string IDMainPOS)
         {
 
-            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName , DLC, Article_cmd.PrixAchat FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre<'" + CurrentOrder + "'  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'  AND Article_cmd.Active='1' ORDER BY Ordre DESC LIMIT 1"));
+            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName , DLC, Article_cmd.PrixAchat, Article_cmd.Reference FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.Ordre<'" + CurrentOrder + "'  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'  AND Article_cmd.Active='1' ORDER BY Ordre DESC LIMIT 1"));
 
         }
         public static string getStockMinForIDArticle(string iDArticleCmd)

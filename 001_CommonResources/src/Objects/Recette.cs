@@ -38,7 +38,7 @@ namespace Common.Resources.Objects
             if (listRecetteArticles.Count == 0)
                 return null;
 
-            lastElementArticleReturned++;
+            lastElementArticleReturned = Math.Min(lastElementArticleReturned + 1, listRecetteArticles.Count);
             if (lastElementArticleReturned >= listRecetteArticles.Count)
                     return null;
             return listRecetteArticles.ElementAt(lastElementArticleReturned);
