@@ -181,6 +181,8 @@ namespace Common.Resources.Tests
         {
             Assert.Equal(1, GeoLocalizationHelper.GetIDForAddress("Avenue des Combattants 4, 1340 ZZ-Ottignies"));
             Assert.Equal(2, GeoLocalizationHelper.GetIDForAddress("zz-tubize"));
+            // Outlet 99 stores "ZZ-Pos-99," : upper case, and an empty fragment after the comma.
+            Assert.Equal(99, GeoLocalizationHelper.GetIDForAddress("Rue Haute 9, zz-pos-99"));
             Assert.Equal(-1, GeoLocalizationHelper.GetIDForAddress("Grand-Place 1, 1000 Bruxelles"));
         }
 

@@ -118,10 +118,15 @@ namespace Common.Resources.Tests
             Assert.Equal(0, samourai.GetAPreparerValue("2"));
             Assert.True(new HISTORY_Sauces(andalouse, "30", day, DateTime.Now, Build.Serial).FnSaveToDB());
             Assert.True(new HISTORY_Sauces(samourai, "30", day, DateTime.Now, Build.Serial).FnSaveToDB());
+            Article_Sauce cocktail = Article_Sauce_Manager.GetArticle_SauceForID("3003");
+            cocktail.SetStockValue(1);
+            Assert.True(new HISTORY_Sauces(cocktail, "31", day, DateTime.Now, Build.Serial).FnSaveToDB());
 
             Assert.True(HISTORY_SaucesManager.FnRecalculateAPreparer(day, SolConst._BIG_JOURNEE, "30"));
             Assert.Equal(0, Article_Sauce_Manager.GetQTEAPreparerForArticleSauceAndDay("3000", day));
             Assert.Equal(5, Article_Sauce_Manager.GetQTEAPreparerForArticleSauceAndDay("3001", day));
+            // Outlet 31's sauce keeps the small-day quantity it was saved with.
+            Assert.Equal(1, Article_Sauce_Manager.GetQTEAPreparerForArticleSauceAndDay("3003", day));
         }
 
         [Fact]

@@ -47,7 +47,9 @@ namespace Common.Resources.Tests
 
             Assert.Equal(8f, emp.getNbrHoursPerDay(null, Monday, 41, true));
             Assert.Equal(4f, emp.getNbrHoursSupHSHPerDay(null, Monday, 41, true));
-            Assert.Equal(11.5f, EZH_Planning_Horaire_Manager.GetTotalHoursWorkedForDaysPeriodInclusiveAndEmployee(Monday, Monday.AddDays(7), emp));
+            // Inclusive: the stored Monday after counts too; outlet 41 on Monday and Tuesday.
+            Assert.Equal(15.5f, EZH_Planning_Horaire_Manager.GetTotalHoursWorkedForDaysPeriodInclusiveAndEmployee(Monday, Monday.AddDays(7), emp));
+            Assert.Equal(12f, EZH_Planning_Horaire_Manager.GetTotalHoursWorkedForDaysPeriodInclusiveAndPOS(Monday, Monday.AddDays(1), 41));
             // March at outlet 41: this Monday and the stored Monday after.
             Assert.Equal(12f, emp.getNbrHoursWorkedPerMonth(null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), 41, true));
             Assert.Equal(2f, emp.getNbrDaysWorkedPerMonth(null, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31), 41, true));
@@ -60,6 +62,7 @@ namespace Common.Resources.Tests
             emp.DateOut = "15032024";
             Assert.True(emp.isFired(new DateTime(2024, 4, 1)));
             Assert.False(new employe("Lambert", "Marie", "255:0:0:0", 20f).isFired(new DateTime(2024, 4, 1)));
+            Assert.Equal(System.Drawing.KnownColor.Black, new employe("Lambert", "Marie", "255:0:0:0", 20f).getKnowColor());
         }
 
         [Fact]

@@ -78,6 +78,7 @@ namespace Common.Resources.Tests
             string pos = Outlet("STOCK-10");
             Assert.Equal(new[] { "Baguette blanche", "Baguette grise", "Pistolets" }, Names(ArticleCmdManager.GetListArticleAsObjectsCmdForPOS(pos)));
             Assert.Equal(new[] { "Baguette blanche", "Baguette grise" }, Names(ArticleCmdManager.GetFilteredListArticleAsObjectsCmdForPOS(pos, "ette")));
+            Assert.Equal(new[] { "Baguette blanche", "Baguette grise" }, Names(ArticleCmdManager.GetFilteredListArticleAsObjectsCmdForPOS(pos, "Baguette")));
             Assert.Equal(new[] { "2013" }, Rows(ArticleCmdManager.getListArticleCmdForPOSWithNoStock(pos)).Select(r => r.Split('|')[0]));
             Assert.Equal("Baguette blanche|7.5|3|1|;Baguette grise|2|8|2|;", ArticleCmdManager.getListArticleCmdForPOSWithCmdAndStockForToday(pos));
             Assert.Equal(new[] { "Baguette blanche          (S:7,5 | AC:3)", "Baguette grise            (S:2 | AC:8)", "Pistolets                 (S:0 | AC:0)" },
@@ -117,6 +118,8 @@ namespace Common.Resources.Tests
             ArticleCmd fraises = Assert.Single(ArticleCmdManager.GetListFreshArticleAsObjectsCmdForPOS(pos));
             Assert.Equal(new[] { "Lait entier" }, Names(ArticleCmdManager.GetFilteredListArticleDepannageAsObjectsCmdForPOS(pos, "en")));
             Assert.Equal(new[] { "Fraises des bois" }, Names(ArticleCmdManager.GetFilteredListFreshArticleAsObjectsCmdForPOS(pos, "des")));
+            Assert.Equal(new[] { "Lait entier" }, Names(ArticleCmdManager.GetFilteredListArticleDepannageAsObjectsCmdForPOS(pos, "Lait")));
+            Assert.Equal(new[] { "Fraises des bois" }, Names(ArticleCmdManager.GetFilteredListFreshArticleAsObjectsCmdForPOS(pos, "Fraises")));
 
             Assert.True(new HISTORY_CmdDepannageArticles(lait, pos, DateTime.Today, Build.Serial, 2, "urgent").FnSaveToDB());
             Assert.True(new HISTORY_CmdDepannageArticles(lait, pos, DateTime.Today, Build.Serial, 3, "rupture").FnSaveToDB());

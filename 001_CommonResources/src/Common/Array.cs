@@ -9,7 +9,7 @@ namespace Common.Resources.Common
 	{
 		
 		// aapt resource value: 0x7f050000
-		public const int triggers_array = 2131034112;
+		public static int triggers_array = 2131034112;
 		
 		/// <summary>
 		/// Runs before first use so triggers_array holds the id of the running app.

@@ -120,9 +120,8 @@ namespace Common.Resources.Common
 
                     for (int i = 0; i < nb_locations; i++)
                     {
-                        // Fragments are compared as stored, not lowercased, and an empty fragment
-                        // matches every address.
-                        if (address.Contains(geoloc_pos.Split(',')[i]))
+                        // Fragments are lowercased like the address; an empty fragment matches nothing.
+                        if (geoloc_pos.Split(',')[i] != "" && address.Contains(geoloc_pos.Split(',')[i].ToLower()))
                         {
                             return id_pos;
                         }

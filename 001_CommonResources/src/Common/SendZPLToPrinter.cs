@@ -17,7 +17,7 @@ namespace Common.Resources.Common
         {
             try
             {
-                TcpClient client = new TcpClient();
+                using TcpClient client = new TcpClient();
                 client.Connect(hostName, port);
 
                 if (client.Connected)
@@ -90,7 +90,7 @@ namespace Common.Resources.Common
 
             try
             {
-                TcpClient client = new TcpClient();
+                using TcpClient client = new TcpClient();
                 client.Connect(hostName, port);
                 if (client.Connected)
                 {

@@ -331,15 +331,13 @@ namespace Common.Resources.Managers
         }
         public static string getFilteredListFreshArticleCmdForPOS(string IDMainPOS, string filter)
         {
-            // In a LIKE pattern, '_' matches any single character. The filter therefore must have
-            // at least two characters on each side of it, and it is not a plain substring match.
-            return SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' AND Article_cmd.isExtraFresh='1' AND Article_cmd.Libelle LIKE '__%__" + EscapeSql(filter) + "__%__' ORDER BY Ordre ASC  ; ");
+            return SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' AND Article_cmd.isExtraFresh='1' AND Article_cmd.Libelle LIKE '%" + EscapeSql(filter) + "%' ORDER BY Ordre ASC  ; ");
         }
 
 
         public static string getFilteredListArticleCmdDepannageForPOS(string IDMainPOS, string filter)
         {
-            return SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC  FROM Article_cmd, POS, StockCmd_Fournisseurs WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' AND    Article_cmd.Libelle LIKE '__%__" + EscapeSql(filter) + "__%__' AND Article_cmd.IDFournisseur=StockCmd_Fournisseurs.ID AND StockCmd_Fournisseurs.isFournDepannage='1'   ORDER BY Article_cmd.Ordre ASC  ; ");
+            return SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC  FROM Article_cmd, POS, StockCmd_Fournisseurs WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' AND    Article_cmd.Libelle LIKE '%" + EscapeSql(filter) + "%' AND Article_cmd.IDFournisseur=StockCmd_Fournisseurs.ID AND StockCmd_Fournisseurs.isFournDepannage='1'   ORDER BY Article_cmd.Ordre ASC  ; ");
         }
 
 
@@ -347,7 +345,7 @@ namespace Common.Resources.Managers
 
         public static string getFilteredListArticleCmdForPOS(string IDMainPOS, string filter)
         {
-            return SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' AND Article_cmd.Libelle LIKE '__%__" + EscapeSql(filter) + "__%__' ORDER BY Ordre ASC  ; ");
+            return SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle, IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.IDMainPOS='" + EscapeSql(IDMainPOS) + "'   AND Article_cmd.Active='1' AND Article_cmd.Libelle LIKE '%" + EscapeSql(filter) + "%' ORDER BY Ordre ASC  ; ");
         }
         public static string getListArticleCmdForPOS(string IDMainPOS)
         {

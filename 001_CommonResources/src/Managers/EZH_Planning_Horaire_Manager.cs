@@ -208,7 +208,7 @@ namespace Common.Resources.Managers
         {
             // The SUM comes back with '.', swapped for ',' so float.Parse reads it in a
             // comma-decimal culture, e.g. "7.5" becomes "7,5" and 7.5.
-            String responseGOT = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT SUM(  HoursWorked ) FROM EZH_Planning_Horaire WHERE DateTimeStop<='" + to.ToString("yyyy-MM-dd") + "' AND DateTimeStart>='" + from.ToString("yyyy-MM-dd") + "' AND DBIDEmp='" + EscapeSQLValue(emp.DBID) + "' ; ").Replace(".",",");
+            String responseGOT = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT SUM(  HoursWorked ) FROM EZH_Planning_Horaire WHERE DateTimeStop<='" + to.ToString("yyyy-MM-dd 23:59:59") + "' AND DateTimeStart>='" + from.ToString("yyyy-MM-dd") + "' AND DBIDEmp='" + EscapeSQLValue(emp.DBID) + "' ; ").Replace(".",",");
             // SUM over no rows is NULL, taken here as an empty string, and counts as zero hours.
             if(responseGOT=="")
             {
@@ -255,9 +255,8 @@ namespace Common.Resources.Managers
 
         internal static float GetTotalHoursWorkedForDaysPeriodInclusiveAndPOS(DateTime dateStart, DateTime dateStop ,int POS)
         {
-            // Date-only bounds: "to" at 00:00 leaves out slots ending later that day, unlike the
-            // 23:59:59 bound of the per-employee version.
-            String responseGOT = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT SUM(  HoursWorked ) FROM EZH_Planning_Horaire WHERE DateTimeStop<='" + dateStop.ToString("yyyy-MM-dd") + "' AND DateTimeStart>='" + dateStart.ToString("yyyy-MM-dd") + "'  AND IDMainPOS='" + POS + "' ; ").Replace(".", ",");
+            // Slots ending any time on the stop day are counted, as in the per-employee versions.
+            String responseGOT = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT SUM(  HoursWorked ) FROM EZH_Planning_Horaire WHERE DateTimeStop<='" + dateStop.ToString("yyyy-MM-dd 23:59:59") + "' AND DateTimeStart>='" + dateStart.ToString("yyyy-MM-dd") + "'  AND IDMainPOS='" + POS + "' ; ").Replace(".", ",");
             if (responseGOT == "")
             {
                 return 0;

@@ -55,12 +55,11 @@ namespace Common.Resources.Managers
         }
 
         /// <summary>
-        /// The update filters on the outlet alone, so every history row of that outlet is marked
-        /// closed, not just today's.
+        /// Marks that outlet's history rows of the given day closed.
         /// </summary>
         public static bool SetStockRetrievalClosed(DateTime today, string IDMainPOS)
         {
-                return SQLQuery.FnExecUpdateQuery("UPDATE `HISTORY_article_cmd` SET `StockRetrievalDayClosed` = '1' WHERE IDMainPos='" + SqlText.Escape(IDMainPOS) + "' ;");
+                return SQLQuery.FnExecUpdateQuery("UPDATE `HISTORY_article_cmd` SET `StockRetrievalDayClosed` = '1' WHERE IDMainPos='" + SqlText.Escape(IDMainPOS) + "' AND DateCreation='" + today.ToString("yyyy-MM-dd") + "' ;");
         }
     }
 }

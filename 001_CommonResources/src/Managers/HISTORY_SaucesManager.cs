@@ -36,12 +36,11 @@ namespace Common.Resources.Managers
             string currentLocation = "";
             for (int i = 0; i < qte; i++)
             {
-                // PadRight gives 10 characters or more, so newLocation is never empty and every
-                // location change closes one label and opens another.
+                // Every location change after the first closes one label and opens another.
                 string newLocation = resultHISTORYSauce.Split(';')[i].Split('|')[0].PadRight(10);
                 if (newLocation != currentLocation)
                 {
-                    if (newLocation != "")
+                    if (currentLocation != "")
                     {
                         _printingtext += "^XZ  ";
                         _printingtext += "^XA                                     \r\n                                    ^FWB\r\n                                    ^CI28\r\n                                    ";
@@ -103,11 +102,11 @@ namespace Common.Resources.Managers
                     // on how the update call handles an empty query.
                     if (typeDay == SolConst._SMALL_JOURNEE)
                     {
-                        _recalculation = "UPDATE HISTORY_Sauces, SauceArticle SET HISTORY_Sauces.NombreAPreparer = SauceArticle.QTESmall - HISTORY_Sauces.NombreStock WHERE HISTORY_Sauces.DateCreation = '" + day.ToString("yyyy-MM-dd") + "' AND HISTORY_Sauces.IDSauceArticle = SauceArticle.ID ;";
+                        _recalculation = "UPDATE HISTORY_Sauces, SauceArticle SET HISTORY_Sauces.NombreAPreparer = SauceArticle.QTESmall - HISTORY_Sauces.NombreStock WHERE HISTORY_Sauces.DateCreation = '" + day.ToString("yyyy-MM-dd") + "' AND HISTORY_Sauces.IDSauceArticle = SauceArticle.ID AND SauceArticle.IDMainPOS='" + SqlText.Escape(IDMainPOS) + "' ;";
                     }
                     else if (typeDay == SolConst._BIG_JOURNEE)
                     {
-                        _recalculation = "UPDATE HISTORY_Sauces, SauceArticle SET HISTORY_Sauces.NombreAPreparer = SauceArticle.QTEBig - HISTORY_Sauces.NombreStock WHERE HISTORY_Sauces.DateCreation = '" + day.ToString("yyyy-MM-dd") + "' AND HISTORY_Sauces.IDSauceArticle = SauceArticle.ID ;";
+                        _recalculation = "UPDATE HISTORY_Sauces, SauceArticle SET HISTORY_Sauces.NombreAPreparer = SauceArticle.QTEBig - HISTORY_Sauces.NombreStock WHERE HISTORY_Sauces.DateCreation = '" + day.ToString("yyyy-MM-dd") + "' AND HISTORY_Sauces.IDSauceArticle = SauceArticle.ID AND SauceArticle.IDMainPOS='" + SqlText.Escape(IDMainPOS) + "' ;";
                     }
 
             if (SQLQuery.FnExecUpdateQuery(_recalculation))

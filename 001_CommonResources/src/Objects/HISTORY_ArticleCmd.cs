@@ -197,7 +197,7 @@ namespace Common.Resources.Objects
             }
             else
             {
-                SQLQuery = "INSERT INTO `HISTORY_article_cmd` (`ID`, `IDArticleCmd`, `IDEmployee`, `DateCreation`, `TimeCreation`,    `NombreStock`, `NombreACommander`,  `ValidBureau`, `ValidEmployee`,`IDMainPos`, `IDDevice`, `CommentaireCmdNotOK`, `NombreACommanderPromo` , `PrixAchatHistory` ) VALUES(NULL, '" + articleCmd.GetDBID() + "' , '" + DeviceMappingManager.getEmployeeIDForDevice(IDDevice) + "', '" + DateCreation.ToString("yyyy-MM_dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + nombreStock.ToString().Replace(",", ".") + "',   '" + NombreCmd.ToString().Replace(",", ".") + "'   ,    '" + ibhvalid + "' ,    '" + iempvalid + "'       ,    '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "',  '" + EscapeSql(CommentaireCmdNotOK) + "',  '" + QTEACommanderForPromo.ToString().Replace(",", ".") + "',  '" + articleCmd.GetPrix().ToString().Replace(",", ".") + "'     );";
+                SQLQuery = "INSERT INTO `HISTORY_article_cmd` (`ID`, `IDArticleCmd`, `IDEmployee`, `DateCreation`, `TimeCreation`,    `NombreStock`, `NombreACommander`,  `ValidBureau`, `ValidEmployee`,`IDMainPos`, `IDDevice`, `CommentaireCmdNotOK`, `NombreACommanderPromo` , `PrixAchatHistory` ) VALUES(NULL, '" + articleCmd.GetDBID() + "' , '" + DeviceMappingManager.getEmployeeIDForDevice(IDDevice) + "', '" + DateCreation.ToString("yyyy-MM-dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + nombreStock.ToString().Replace(",", ".") + "',   '" + NombreCmd.ToString().Replace(",", ".") + "'   ,    '" + ibhvalid + "' ,    '" + iempvalid + "'       ,    '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "',  '" + EscapeSql(CommentaireCmdNotOK) + "',  '" + QTEACommanderForPromo.ToString().Replace(",", ".") + "',  '" + articleCmd.GetPrix().ToString().Replace(",", ".") + "'     );";
 
                 // A result of zero or less means the insert failed, and the method returns false.
                 int idHAC = global::Common.Resources.Common.SQLQuery.FnExecInsertQueryREturnID(SQLQuery);
@@ -297,9 +297,13 @@ namespace Common.Resources.Objects
                 return "";
             }
 
-            // New lines get an ID made from the time of day as HHmmss, so two lines added within
-            // the same second share an ID.
+            // New lines get an ID made from the time of day as HHmmss; a line added within the
+            // same second gets a numbered suffix so that no two lines share an ID.
             string timeID = DateTime.Now.ToString("HHmmss");
+            for (int n = 1; List_HISTORY_ArticleCmd_DLC.Exists(h => h.GetID() == timeID); n++)
+            {
+                timeID = DateTime.Now.ToString("HHmmss") + "-" + n;
+            }
             
             List_HISTORY_ArticleCmd_DLC.Add(new HISTORY_ArticleCmd_DLC(timeID, QTE, DLCDate));
             return timeID;

@@ -50,7 +50,7 @@ namespace Common.Resources.Objects
                 return false;
             }
             //ID	IDEmployee	DateCreation	TimeCreation	IDMainPos	IDBadgingPos	IDDevice
-            return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Badging_Employee` (`ID`, `IDEmployee`, `DateCreation`, `TimeCreation`, `IDMainPos`, `IDBadgingPos`, `IDDevice`) VALUES(NULL, '" + EscapeSql(employee.getDBID())+ "', '" + DateCreation.ToString("yyyy-MM_dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + EscapeSql(employee.getMainPos()) + "', '" + EscapeSql(IDBadgingPos) + "', '" + EscapeSql(IDDevice) + "');");
+            return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Badging_Employee` (`ID`, `IDEmployee`, `DateCreation`, `TimeCreation`, `IDMainPos`, `IDBadgingPos`, `IDDevice`) VALUES(NULL, '" + EscapeSql(employee.getDBID())+ "', '" + DateCreation.ToString("yyyy-MM-dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + EscapeSql(employee.getMainPos()) + "', '" + EscapeSql(IDBadgingPos) + "', '" + EscapeSql(IDDevice) + "');");
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace Common.Resources.Objects
         public Boolean FnSaveToDB()
         {
 
-            return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Etiquettes_FournisseurDateBC` (`ID`, `IDFournisseur`, `IDEmployee`, `DateCreation`, `TimeCreation`, `NombreEtiquettes`,  `IDMainPos`, `IDDevice`, `DateSurEtiq`) VALUES (NULL, '" + EscapeSql(this.IDFournisseur) + "', '" + EscapeSql(this.IDEmployee) + "', '" + DateCreation.ToString("yyyy-MM_dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + this.NombreEtiquettes + "' , '" + EscapeSql(this.IDMainPos) + "', '" + EscapeSql(this.IDDevice) + "' , '" + DateSurEtiq.ToString("yyyy-MM_dd") + "'   );");
+            return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Etiquettes_FournisseurDateBC` (`ID`, `IDFournisseur`, `IDEmployee`, `DateCreation`, `TimeCreation`, `NombreEtiquettes`,  `IDMainPos`, `IDDevice`, `DateSurEtiq`) VALUES (NULL, '" + EscapeSql(this.IDFournisseur) + "', '" + EscapeSql(this.IDEmployee) + "', '" + DateCreation.ToString("yyyy-MM-dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + this.NombreEtiquettes + "' , '" + EscapeSql(this.IDMainPos) + "', '" + EscapeSql(this.IDDevice) + "' , '" + DateSurEtiq.ToString("yyyy-MM-dd") + "'   );");
 
 
         }

@@ -52,7 +52,7 @@ namespace Common.Resources.Objects
         public Boolean FnSaveToDB()
         {
             //ID	IDArticleBacCrudite	IDEmployee	DateCreation	TimeCreation	NombreEtiquettes	DateLimitDLC	IDMainPos	IDDevice
-             return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Etiquettes_article_bac_crudites` (`ID`, `IDArticleBacCrudite`, `IDEmployee`, `DateCreation`, `TimeCreation`, `NombreEtiquettes`, `DateLimitDLC`, `IDMainPos`, `IDDevice`) VALUES (NULL, '" + EscapeSql(IDArticleBacCrudite) + "', '" + EscapeSql(IDEmployee) + "', '" + DateCreation.ToString("yyyy-MM_dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + NombreEtiquettes + "', '" + DateLimitDLC.ToString("yyyy-MM-dd") + "', '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "');");
+             return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Etiquettes_article_bac_crudites` (`ID`, `IDArticleBacCrudite`, `IDEmployee`, `DateCreation`, `TimeCreation`, `NombreEtiquettes`, `DateLimitDLC`, `IDMainPos`, `IDDevice`) VALUES (NULL, '" + EscapeSql(IDArticleBacCrudite) + "', '" + EscapeSql(IDEmployee) + "', '" + DateCreation.ToString("yyyy-MM-dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + NombreEtiquettes + "', '" + DateLimitDLC.ToString("yyyy-MM-dd") + "', '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "');");
         }
 
         /// <summary>

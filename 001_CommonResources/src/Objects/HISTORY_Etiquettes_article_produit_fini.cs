@@ -75,7 +75,7 @@ namespace Common.Resources.Objects
             idLot3 = idLot3 == null ? "NULL" : "'" + EscapeSql(idLot3) + "'";
 
             // Creation time is written as HH:mm:ss and the DLC date as yyyy-MM-dd.
-            return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Etiquettes_article_produit_fini` (`ID`, `IDArticleProduitFini`, `IDEmployee`, `DateCreation`, `TimeCreation`, `NombreEtiquettes`, `DateLimitDLC`, `IDMainPos`, `IDDevice`, `IDTracingRetteLot`, `IDTracingRetteLot2`, `IDTracingRetteLot3` ) VALUES (NULL, '" + EscapeSql(IDArticleProduitFini) + "', '" + EscapeSql(IDEmployee) + "', '" + DateCreation.ToString("yyyy-MM_dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + NombreEtiquettes + "', '" + DateLimitDLC.ToString("yyyy-MM-dd") + "', '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "' , "+idLot+"   , "+idLot2+"  , "+idLot3+"       );");
+            return SQLQuery.FnExecInsertQuery("INSERT INTO `HISTORY_Etiquettes_article_produit_fini` (`ID`, `IDArticleProduitFini`, `IDEmployee`, `DateCreation`, `TimeCreation`, `NombreEtiquettes`, `DateLimitDLC`, `IDMainPos`, `IDDevice`, `IDTracingRetteLot`, `IDTracingRetteLot2`, `IDTracingRetteLot3` ) VALUES (NULL, '" + EscapeSql(IDArticleProduitFini) + "', '" + EscapeSql(IDEmployee) + "', '" + DateCreation.ToString("yyyy-MM-dd") + "', '" + TimeCreation.ToString("HH:mm:ss") + "', '" + NombreEtiquettes + "', '" + DateLimitDLC.ToString("yyyy-MM-dd") + "', '" + EscapeSql(IDMainPos) + "', '" + EscapeSql(IDDevice) + "' , "+idLot+"   , "+idLot2+"  , "+idLot3+"       );");
         }
 
         private static string EscapeSql(string value)

@@ -169,8 +169,17 @@ namespace Common.Resources.Objects
 
         public System.Drawing.KnownColor getKnowColor()
         {
-            // Gives 0 when the ARGB value matches no named colour.
-            return System.Drawing.Color.FromArgb(ColorA, ColorR, ColorG, ColorB).ToKnownColor();
+            // A colour built from ARGB carries no name, so the named colours are searched for the
+            // same value; gives 0 when it matches none.
+            int argb = System.Drawing.Color.FromArgb(ColorA, ColorR, ColorG, ColorB).ToArgb();
+            foreach (System.Drawing.KnownColor known in Enum.GetValues(typeof(System.Drawing.KnownColor)))
+            {
+                if (!System.Drawing.Color.FromKnownColor(known).IsSystemColor && System.Drawing.Color.FromKnownColor(known).ToArgb() == argb)
+                {
+                    return known;
+                }
+            }
+            return 0;
         }
 
         public string getHexColor()

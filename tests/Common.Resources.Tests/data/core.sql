@@ -8,7 +8,7 @@ INSERT INTO POS (ID, ShortName, LongName, Adresse, TVA, email, numeroAgreement, 
 (1, 'NOR', 'Snack Norrania', 'Rue de Thorembais 1, 1360 Perwez', 'BE0123456789', 'norrania@brilatro.example', 'AG-1001', 'C-0001', 'zz-wavre,zz-ottignies',
   'jour@fourn.example', 'soir@fourn.example', 'bis@fourn.example', 'order@fourn.example', 'fresh@fourn.example'),
 (2, 'ELS', 'Snack Elsania', 'Rue de Jodoigne 2, 1370 Jodoigne', 'BE0123456790', 'elsania@brilatro.example', 'AG-1002', '', 'zz-tubize', '', '', '', '', ''),
-(99, 'TST', 'Snack Testing', 'Genappe', '', '', '', '', 'zz-pos-99', '', '', '', '', '');
+(99, 'TST', 'Snack Testing', 'Genappe', '', '', '', '', 'ZZ-Pos-99,', '', '', '', '', '');
 
 INSERT INTO PrinterMapping (IDMainPOS, typePrinter, HostName) VALUES
 (1, '0', '127.0.0.1'), (1, '1', '127.0.0.1'),

@@ -19,7 +19,8 @@ INSERT INTO SauceLocation (ID, Location) VALUES (3000, 'Frigo bar'), (3001, 'Cha
 INSERT INTO SauceArticle (ID, Ordre, Libelle, QTEBig, QTESmall, IDLocation, IDMainPos, Active) VALUES
  (3000, 1, 'Andalouse', 12, 6, 3000, 30, 1),
  (3001, 2, 'Samouraï', 10, 4, 3001, 30, 1),
- (3002, 3, 'Tartare', 8, 3, 3001, 30, 0);
+ (3002, 3, 'Tartare', 8, 3, 3001, 30, 0),
+ (3003, 1, 'Cocktail', 7, 2, 3000, 31, 1);
 
 -- Articles of the recipe, kept out of every outlet's stock walk (inactive).
 INSERT INTO Article_cmd (ID, IDArticle, IDMainPos, Libelle, Ordre, DLC, Active) VALUES

@@ -33,7 +33,7 @@ INSERT INTO Article_cmd (ID, IDArticle, IDMainPos, IDFournisseur, Libelle, Refer
   (2003, 'A2003', 20, 2031, 'Jus d''orange', 'R2003', 30, 6, 0.5, 10, 1.2, 1),
   (2004, 'A2004', 20, 2031, 'Brioche', 'R2004', 15, 4, 0.5, 3, 2.1, 0);
 
--- J10: counted today (one not validated, with a comment), one not counted, one inactive.
+-- J10: counted today (one not validated, with a comment), one not counted, one inactive; yesterday's count still open.
 INSERT INTO Article_cmd (ID, IDArticle, IDMainPos, IDFournisseur, Libelle, Reference, Ordre, StockMin, Arrondis, DLC, PrixAchat, Active) VALUES
   (2011, 'A2011', 21, 2031, 'Baguette blanche', 'R2011', 1, 10, 0.5, 1, 0.4, 1),
   (2012, 'A2012', 21, 2031, 'Baguette grise', 'R2012', 2, 10, 0.5, 1, 0.5, 1),
@@ -41,7 +41,8 @@ INSERT INTO Article_cmd (ID, IDArticle, IDMainPos, IDFournisseur, Libelle, Refer
   (2014, 'A2014', 21, 2031, 'Baguette rustique', 'R2014', 4, 5, 0.5, 1, 0.6, 0);
 INSERT INTO HISTORY_article_cmd (ID, IDArticleCmd, IDEmployee, DateCreation, TimeCreation, NombreStock, NombreACommander, ValidEmployee, IDMainPos, IDDevice, CommentaireCmdNotOK) VALUES
   (2011, 2011, 2000, CURDATE(), '06:30:00', 7.5, 3, 0, 21, 'STOCK-10', 'four en panne'),
-  (2012, 2012, 2000, CURDATE(), '06:31:00', 2, 8, 1, 21, 'STOCK-10', '');
+  (2012, 2012, 2000, CURDATE(), '06:31:00', 2, 8, 1, 21, 'STOCK-10', ''),
+  (2013, 2013, 2000, CURDATE() - INTERVAL 1 DAY, '06:32:00', 30, 10, 1, 21, 'STOCK-10', '');
 
 -- J11: one plan in its stock-min window, one past it, one inactive; an inactive article line.
 INSERT INTO Article_cmd (ID, IDArticle, IDMainPos, IDFournisseur, Libelle, Reference, Ordre, StockMin, Arrondis, DLC, PrixAchat, Active) VALUES
