@@ -299,10 +299,11 @@ namespace Common.Resources.Objects
 
             // New lines get an ID made from the time of day as HHmmss; a line added within the
             // same second gets a numbered suffix so that no two lines share an ID.
-            string timeID = DateTime.Now.ToString("HHmmss");
+            string secondID = DateTime.Now.ToString("HHmmss");
+            string timeID = secondID;
             for (int n = 1; List_HISTORY_ArticleCmd_DLC.Exists(h => h.GetID() == timeID); n++)
             {
-                timeID = DateTime.Now.ToString("HHmmss") + "-" + n;
+                timeID = secondID + "-" + n;
             }
             
             List_HISTORY_ArticleCmd_DLC.Add(new HISTORY_ArticleCmd_DLC(timeID, QTE, DLCDate));

@@ -174,7 +174,8 @@ namespace Common.Resources.Objects
             int argb = System.Drawing.Color.FromArgb(ColorA, ColorR, ColorG, ColorB).ToArgb();
             foreach (System.Drawing.KnownColor known in Enum.GetValues(typeof(System.Drawing.KnownColor)))
             {
-                if (!System.Drawing.Color.FromKnownColor(known).IsSystemColor && System.Drawing.Color.FromKnownColor(known).ToArgb() == argb)
+                System.Drawing.Color named = System.Drawing.Color.FromKnownColor(known);
+                if (!named.IsSystemColor && named.ToArgb() == argb)
                 {
                     return known;
                 }
