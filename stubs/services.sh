@@ -1,7 +1,7 @@
 # Starts and stops the stand-ins the tests and the example talk to; source it from bash.
 #   services_start [extra.sql ...]  installs missing Debian packages (mariadb-server, php-cli,
 #                                   php-mysql), starts a fresh MariaDB under .run/ (socket only,
-#                                   database commonres with 001_CommonResources/db/schema.sql, then
+#                                   database commonres with Common.Resources/db/schema.sql, then
 #                                   each extra .sql in order), the SQL gateway stand-in on
 #                                   127.0.0.1:8088 and the label printer stand-in on 127.0.0.1:9100;
 #                                   exports GATEWAY_URL and PRINTER_LOG (the labels received).
@@ -90,7 +90,7 @@ _services_start() {
     { _services_fail "MariaDB did not start" "$run/db.log"; return 1; }
   mariadb --no-defaults --socket="$sock" -uroot -e "CREATE DATABASE commonres CHARACTER SET utf8mb4" \
     >"$run/load.log" 2>&1 || { _services_fail "could not create database commonres" "$run/load.log"; return 1; }
-  for f in "$SERVICES_REPO/001_CommonResources/db/schema.sql" "$@"; do
+  for f in "$SERVICES_REPO/Common.Resources/db/schema.sql" "$@"; do
     mariadb --no-defaults --socket="$sock" -uroot --default-character-set=utf8mb4 commonres <"$f" \
       >"$run/load.log" 2>&1 || { _services_fail "could not load $f" "$run/load.log"; return 1; }
   done

@@ -1,4 +1,4 @@
--- MariaDB schema for the tables and columns that the SQL in 001_CommonResources/src names.
+-- MariaDB schema for the tables and columns that the SQL in Common.Resources/src names.
 -- Table names are case-sensitive. IDs are AUTO_INCREMENT (the code inserts NULL for them), except
 -- POS.ID, a plain key where 0 is an outlet. Every column has a default, since each INSERT fills its
 -- own subset; references to other rows default to NULL so an unset one reads back as "".
