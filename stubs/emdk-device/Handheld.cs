@@ -1,5 +1,5 @@
-// Stand-in for the handheld's Java device SDK: the com/symbol/emdk classes that 002 binds, with the
-// names and JNI signatures 002 spells, registered on the in-memory Java side, and the device's
+// Stand-in for the handheld's Java device SDK: the com/symbol/emdk classes that Symbol.XamarinEMDK binds, with the
+// names and JNI signatures it spells, registered on the in-memory Java side, and the device's
 // manager handing out its PersonalShopper object. The battery numbers, result codes and texts are
 // this stand-in's own, not a real device's.
 using System;
