@@ -35,11 +35,11 @@ namespace EmdkDevice
                 .Field("batteryDateOfManufacture", "Ljava/lang/String;").Field("batteryStateOfCharge", "I").Field("batteryStateOfHealth", "I")
                 .Field("batteryTimeToEmpty", "I").Field("timeSinceBatteryReplaced", "I").Field("timeSinceReboot", "I");
 
-            Results(PS + "CradleResults", ("SUCCESS", 0, "Success"), ("FAILURE", 1, "Failure"), ("INVALID_VALUE", 2, "Invalid value"),
+            DefineResultEnum(PS + "CradleResults", ("SUCCESS", 0, "Success"), ("FAILURE", 1, "Failure"), ("INVALID_VALUE", 2, "Invalid value"),
                 ("INVALID_OBJECT", 3, "Invalid object"), ("FEATURE_NOT_SUPPORTED", 4, "Feature not supported"), ("NOT_ENABLED", 5, "Cradle not enabled"),
                 ("ALREADY_ENABLED", 6, "Cradle already enabled"), ("ALREADY_DISABLED", 7, "Cradle already disabled"),
                 ("ALREADY_IN_USE", 8, "Cradle already in use"), ("ALREADY_UNLOCKED", 9, "Cradle already unlocked"), ("UNDEFINED", -1, "Undefined"));
-            Results(PS + "DiagnosticResults", ("SUCCESS", 0, "Success"), ("FAILURE", 1, "Failure"), ("INVALID_VALUE", 2, "Invalid value"),
+            DefineResultEnum(PS + "DiagnosticResults", ("SUCCESS", 0, "Success"), ("FAILURE", 1, "Failure"), ("INVALID_VALUE", 2, "Invalid value"),
                 ("INVALID_OBJECT", 3, "Invalid object"), ("FEATURE_NOT_SUPPORTED", 4, "Feature not supported"), ("UNDEFINED", -1, "Undefined"));
             Vm.Define(PS + "DiagnosticException", "java/lang/Exception").Field("result", "L" + PS + "DiagnosticResults;")
                 .Method("getResult", "()L" + PS + "DiagnosticResults;", (self, a) => self["result"]);
@@ -86,7 +86,7 @@ namespace EmdkDevice
         }
 
         /// <summary>A result enum: constants in this order, each with its code (getValue) and text (getDescription).</summary>
-        static void Results(string name, params (string constant, int value, string description)[] constants)
+        static void DefineResultEnum(string name, params (string constant, int value, string description)[] constants)
         {
             var cls = Vm.DefineEnum(name, constants.Select(c => c.constant).ToArray());
             cls.Method("getValue", "()I", (self, a) => constants[(int)self["ordinal"]].value)
