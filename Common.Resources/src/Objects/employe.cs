@@ -253,7 +253,6 @@ namespace Common.Resources.Objects
 			this.ColorG = int.Parse(col.Split(':')[2]);
 			this.ColorB = int.Parse(col.Split(':')[3]);
 
-			// Step 1
 			for (int i = 0; i < 7; i++)
 			{
 				for (int j = 0; j < 3; j++)
@@ -271,7 +270,6 @@ namespace Common.Resources.Objects
 			KM = 0.0f;
 			SISnr = "";
 
-			// Step 2
 			for (int nn = 0; nn < employe.NbrHorairesMax; nn++)
 			{
 				this.TabHoursWeekN[nn] = 0;
