@@ -790,9 +790,9 @@ namespace Common.Resources.Objects
 		/// </summary>
 		public Boolean isFired(String YYYYMMDD)
 		{
-			int donetwo = int.Parse(this.DateOut.Substring(4, 4) + this.DateOut.Substring(2, 2) + this.DateOut.Substring(0, 2));
+			int outDate = int.Parse(this.DateOut.Substring(4, 4) + this.DateOut.Substring(2, 2) + this.DateOut.Substring(0, 2));
 
-			if (donetwo < int.Parse(YYYYMMDD))
+			if (outDate < int.Parse(YYYYMMDD))
 			{
 				return true;
 			}
