@@ -119,26 +119,26 @@ namespace Common.Resources.Objects
         /// </summary>
         public bool PrintBarCode()
         {
-            int num = 0;
-            int num1 = 0;
+            int currentHeight = 0;
+            int xOffset = 0;
             // Shifts the title left by 4 dots per character from x=200 so it sits roughly centred.
             // A 10-character title starts at 160. At 50 or more characters the value drops to 0 or
             // below, so x falls back to 20.
-            int num2 = 200 - (4 * this.titre.Length) + num1;
-            if (num2 <= 0)
+            int xTitle = 200 - (4 * this.titre.Length) + xOffset;
+            if (xTitle <= 0)
             {
-                num2 = 20;
+                xTitle = 20;
             }
-            int num3 = 150 + num1;
-            int num4 = 150 + num1;
+            int xBarcode = 150 + xOffset;
+            int xHorizontalLine = 150 + xOffset;
             // ^CI28 selects UTF-8 so accented titles print. The layout puts the title at y=20,
             // rules at y=70 and y=260, and a 150-dot barcode at y=80 between them.
-            string str = " ^XA\r\n                                    ^CI28\r\n                                    ^FWN\r\n\r\n                                    ^FX Top section : Article name\r\n                                    ^CF0,50\r\n                                    ^FO" + num2 + "," + (20 + num).ToString() + "^FD" + this.titre + "^FS\r\n\r\n                                    ^FX Horizontal line\r\n                                    ^FO" + num4 + "," + (70 + num).ToString() + "^GB500,1,3^FS\r\n\r\n                                  \r\n                                    ^FX Third section with barcode.\r\n                                    ^BY3,2,150\r\n                                    ^FO" + num3 + "," + (80 + num).ToString() + "^BC^FD" + this.CodeBarre + "^FS\r\n\r\n\r\n                                    ^FX Horizontal line\r\n                                    ^FO" + num4 + "," + (260 + num).ToString() + "^GB500,1,3^FS\r\n\r\n                                   \r\n\r\n                                    ^XZ\r\n                                    ";
+            string ZPLString = " ^XA\r\n                                    ^CI28\r\n                                    ^FWN\r\n\r\n                                    ^FX Top section : Article name\r\n                                    ^CF0,50\r\n                                    ^FO" + xTitle + "," + (20 + currentHeight).ToString() + "^FD" + this.titre + "^FS\r\n\r\n                                    ^FX Horizontal line\r\n                                    ^FO" + xHorizontalLine + "," + (70 + currentHeight).ToString() + "^GB500,1,3^FS\r\n\r\n                                  \r\n                                    ^FX Third section with barcode.\r\n                                    ^BY3,2,150\r\n                                    ^FO" + xBarcode + "," + (80 + currentHeight).ToString() + "^BC^FD" + this.CodeBarre + "^FS\r\n\r\n\r\n                                    ^FX Horizontal line\r\n                                    ^FO" + xHorizontalLine + "," + (260 + currentHeight).ToString() + "^GB500,1,3^FS\r\n\r\n                                   \r\n\r\n                                    ^XZ\r\n                                    ";
             try
             {
                 // The printer is found from this device's serial, then its outlet, then that
                 // outlet's small label printer.
-                SendZPLToPrinter.SendZPLtoPrinter(str, DeviceMappingManager.getPrinterHostNamePerPOSAndType(DeviceMappingManager.getPOSIDForDevice(Build.Serial), SolConst._SMALL_ETIQ));
+                SendZPLToPrinter.SendZPLtoPrinter(ZPLString, DeviceMappingManager.getPrinterHostNamePerPOSAndType(DeviceMappingManager.getPOSIDForDevice(Build.Serial), SolConst._SMALL_ETIQ));
             }
             catch (Exception exception)
             {
