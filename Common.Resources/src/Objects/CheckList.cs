@@ -50,35 +50,33 @@ namespace Common.Resources.Objects
             DateTime.Now.ToString("dddd dd/MM/yy HH:mm");
             int num = 0;
             int num1 = 200 - (4 * this.titre.Length) + num;
-            string str = "<!DOCTYPE html " +
+            return "<!DOCTYPE html " +
                             "PUBLIC \" " +
                             "-//W3C//DTD XHTML 1.0 Transitional//EN\" " +
                             "\"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\"> <body>" + 
                         this.getToPrintTitleHTML() + this.getToPrintTxtListLinesHTML()+
                         "</body>";
-            return str;
         }
 
         private string getToPrintTitleHTML()
         {
-            string result = "<table>"+
+            return "<table>"+
                             "<tr><td><strong><font size=\"+5\">" +
                             this.titre+
                             "</font></strong></td></tr>" + "</table>";
-            return result;
         }
 
          private string getToPrintTxtListLinesHTML()
          {
-            string str = "<table>";
+            string result = "<table>";
             // Each line becomes its own row, prefixed by a blank "[ ]" box to tick by hand.
             foreach (CheckListLine checkListLine in listCheckListLines)
             {
-                str = str + "<tr><td><font size=\"+3\">"+
+                result = result + "<tr><td><font size=\"+3\">"+
                             "[ &nbsp;&nbsp; ]"+checkListLine.ToString() + "</font></td></tr>";
             }
-            str += "</table>";
-             return str;
+            result += "</table>";
+             return result;
         }
 
         private string getToPrintTxtListLines()
