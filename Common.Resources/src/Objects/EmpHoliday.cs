@@ -58,16 +58,14 @@ namespace Common.Resources.Objects
         public bool FnClearDuplicateBeforeSaveToDB()
         {
             // Delete ALL Day holidays which are in the same range !!! ! (ONLY FOR < EMPLOYEE, POS > pair, the others unaffected)
-            DateTime dtTemp2;
-            dtTemp2 = default(DateTime);
-            dtTemp2 = dateDebut;
-            while (dtTemp2.CompareTo(dateFin) <= 0)
+            DateTime day = dateDebut;
+            while (day.CompareTo(dateFin) <= 0)
             {
-                if (!SQLQuery.FnExecDeleteQuery("DELETE FROM `EmpHoliday` WHERE  `DateHoliday`='" + dtTemp2.ToString("yyyy-MM-dd") + "' AND    `IDEmployee`='" + IDEmployee + "' AND `IDMainPOS`='" + IDMainPOS + "' AND EtatDemande='" + SolConst._HOLIDAY_DEFAULT + "' ;   "))
+                if (!SQLQuery.FnExecDeleteQuery("DELETE FROM `EmpHoliday` WHERE  `DateHoliday`='" + day.ToString("yyyy-MM-dd") + "' AND    `IDEmployee`='" + IDEmployee + "' AND `IDMainPOS`='" + IDMainPOS + "' AND EtatDemande='" + SolConst._HOLIDAY_DEFAULT + "' ;   "))
                 {
                     return false;
                 }
-                dtTemp2 = dtTemp2.AddDays(1.0);
+                day = day.AddDays(1.0);
             }
             return true;
         }
@@ -76,14 +74,12 @@ namespace Common.Resources.Objects
         {
             string sqlInsert = "INSERT INTO `EmpHoliday` (`ID`, `DateHoliday`, `TypeHoliday`, `IDEmployee`,`DateDemande`,`IDMainPOS`  )  VALUES ";
 
-            DateTime dtTemp2;
-            dtTemp2 = default(DateTime);
-            dtTemp2 = dateDebut;
-            while (dtTemp2.CompareTo(dateFin) <= 0)
+            DateTime day = dateDebut;
+            while (day.CompareTo(dateFin) <= 0)
             {
                 // Adds one VALUES tuple per day. For example, the 3rd to the 5th gives three rows.
-                sqlInsert = sqlInsert + " (NULL, '" + dtTemp2.ToString("yyyy-MM-dd") + "', '" + TypeHoliday + "', '" + IDEmployee + "', '" + dateDemande.ToString("yyyy-MM-dd") + "', '" + IDMainPOS  + "') ,";
-                dtTemp2 = dtTemp2.AddDays(1.0);
+                sqlInsert = sqlInsert + " (NULL, '" + day.ToString("yyyy-MM-dd") + "', '" + TypeHoliday + "', '" + IDEmployee + "', '" + dateDemande.ToString("yyyy-MM-dd") + "', '" + IDMainPOS  + "') ,";
+                day = day.AddDays(1.0);
             }
             // Removes the comma left after the last tuple.
             sqlInsert = sqlInsert.TrimEnd(',');
