@@ -295,9 +295,9 @@ namespace Common.Resources.Objects
             return this.HISTORY_ArticleCmd.FnSaveToDB(this.ID);
         }
 
-        public void CompleteHistory(ArticleCmd articleCmd, string EmpID, DateTime today, DateTime now, int v2, bool v3, bool ckbValidEmp, string v4, string deviceID)
+        public void CompleteHistory(ArticleCmd articleCmd, string EmpID, DateTime today, DateTime now, int NombreCmd, bool ValidBureau, bool ckbValidEmp, string IDMainPos, string deviceID)
         {
-            this.HISTORY_ArticleCmd.CompleteHistory(articleCmd, EmpID, today, now, v2, v3, ckbValidEmp, v4, deviceID);
+            this.HISTORY_ArticleCmd.CompleteHistory(articleCmd, EmpID, today, now, NombreCmd, ValidBureau, ckbValidEmp, IDMainPos, deviceID);
         }
 
         public bool PrintBarCode()

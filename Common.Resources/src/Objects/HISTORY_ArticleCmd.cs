@@ -226,9 +226,9 @@ namespace Common.Resources.Objects
 
         /// <summary>
         /// Fills only the fields that are still empty, except the date, time and
-        /// employee-validation flag, which are always overwritten. v2 and v3 are ignored.
+        /// employee-validation flag, which are always overwritten. NombreCmd and ValidBureau are ignored.
         /// </summary>
-        internal void CompleteHistory(ArticleCmd articleCmd, string EmpID, DateTime today, DateTime now, int v2, Boolean v3, Boolean ckbValidEmp, string IDMainPos, string deviceID)
+        internal void CompleteHistory(ArticleCmd articleCmd, string EmpID, DateTime today, DateTime now, int NombreCmd, Boolean ValidBureau, Boolean ckbValidEmp, string IDMainPos, string deviceID)
         {
             if(this.articleCmd == null)
             {
