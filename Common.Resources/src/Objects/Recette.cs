@@ -85,7 +85,7 @@ namespace Common.Resources.Objects
             return name;           
         }
 
-        public bool PrintBarCode(string tyoePrint)
+        public bool PrintBarCode(string typePrinter)
             
         {
             
@@ -107,7 +107,7 @@ namespace Common.Resources.Objects
        "                                    ";
             try
             {
-                SendZPLToPrinter.SendZPLtoPrinter(message, DeviceMappingManager.getPrinterHostNamePerPOSAndType(DeviceMappingManager.getPOSIDForDevice(Android.OS.Build.Serial), tyoePrint));
+                SendZPLToPrinter.SendZPLtoPrinter(message, DeviceMappingManager.getPrinterHostNamePerPOSAndType(DeviceMappingManager.getPOSIDForDevice(Android.OS.Build.Serial), typePrinter));
             }
             catch (Exception)
             {
