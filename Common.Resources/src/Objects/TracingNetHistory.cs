@@ -73,11 +73,11 @@ namespace Common.Resources.Objects
             this.nomAppareil = v;
         }
 
-        internal void SetEmployeeName(string v1, string v2)
+        internal void SetEmployeeName(string nom, string prenom)
         {
             // Joined with a space; a null first or last name leaves only the other part with a
             // stray space.
-            this.nomEmploye = v1 + " " + v2;
+            this.nomEmploye = nom + " " + prenom;
         }
 
         public string ToStringWithDays()
