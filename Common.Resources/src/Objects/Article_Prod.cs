@@ -71,19 +71,19 @@ namespace Common.Resources.Objects
             int currentHeight = 0;
             // Added to every x position below, so changing it shifts the whole layout horizontally
             // by the same number of dots.
-            int modulo = 0;  //cas particulier si genre 3tr pour decaler le texte
+            int xOffset = 0;  //cas particulier si genre 3tr pour decaler le texte
             // Rough centring: each character moves the title 4 dots left. A 10-character name
             // gives x = 160. Names of 50 or more characters give 0 or less and fall back to 20.
-            int xTitle = 200 - Nom.Length *4  +modulo; //si xtitle <= 0 -> xtitle = 20
+            int xTitle = 200 - Nom.Length *4  +xOffset; //si xtitle <= 0 -> xtitle = 20
             if (xTitle <= 0)
             {
                 xTitle = 20;
             }
             // The barcode and both rules share this x so they stay aligned. The second rule sits
             // at y 260, just below the 150-dot-high barcode that starts at y 80.
-            int xBarcode = 150 + modulo;
-            int xHorizontalLine = 150 + modulo;
-            int xSecPart = 300 + modulo;
+            int xBarcode = 150 + xOffset;
+            int xHorizontalLine = 150 + xOffset;
+            int xSecPart = 300 + xOffset;
             //string
             string ZPLString = @"^XA
                                     ^CI28
