@@ -27,12 +27,12 @@ namespace Common.Resources.Managers
         /// </summary>
         public static TracingFournisseurDate CreateNewTracingFournisseurDateForBarCodeAndDate(string barCodeFourn, DateTime dt)
         {
-            int trainFournJOurID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingFournisseurDate` (`ID`, `IDFournisseur`, `DateScan`, `CodeBarre`) VALUES (NULL, '" + FournisseurManager.GetFornisseurIDForBarCode(barCodeFourn) + "', '" + dt.ToString("yyyy-MM-dd") + "', '" + GenerateBarCodeForTFD(barCodeFourn + dt.ToString("yyyy-MM-dd")) + "' );");
+            int DBID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingFournisseurDate` (`ID`, `IDFournisseur`, `DateScan`, `CodeBarre`) VALUES (NULL, '" + FournisseurManager.GetFornisseurIDForBarCode(barCodeFourn) + "', '" + dt.ToString("yyyy-MM-dd") + "', '" + GenerateBarCodeForTFD(barCodeFourn + dt.ToString("yyyy-MM-dd")) + "' );");
 
-            if (trainFournJOurID == 0)
+            if (DBID == 0)
                 return null;
 
-            return GetTracingFournisseurForID(trainFournJOurID);
+            return GetTracingFournisseurForID(DBID);
         }
 
 
@@ -43,10 +43,10 @@ namespace Common.Resources.Managers
             if (res == "")
                 return null;
 
-            string dateToSpeak = res.Split('|')[2];
+            string dateScan = res.Split('|')[2];
             // DateScan is read by fixed positions as yyyy-MM-dd: year 0-3, month 5-6, day 8-9. Any
             // other layout throws or yields a wrong date.
-            DateTime dt = new DateTime(int.Parse(dateToSpeak.Substring(0, 4)), int.Parse(dateToSpeak.Substring(5, 2)), int.Parse(dateToSpeak.Substring(8, 2)));
+            DateTime dt = new DateTime(int.Parse(dateScan.Substring(0, 4)), int.Parse(dateScan.Substring(5, 2)), int.Parse(dateScan.Substring(8, 2)));
             
 
             return new TracingFournisseurDate(res.Split('|')[0], res.Split('|')[1], dt, res.Split('|')[3], res.Split('|')[4]);
@@ -62,8 +62,8 @@ namespace Common.Resources.Managers
             if (res == "")
                 return null;
 
-            string dateToSpeak = res.Split('|')[2];
-            DateTime dt = new DateTime(int.Parse(dateToSpeak.Substring(0, 4)), int.Parse(dateToSpeak.Substring(5, 2)), int.Parse(dateToSpeak.Substring(8, 2)));
+            string dateScan = res.Split('|')[2];
+            DateTime dt = new DateTime(int.Parse(dateScan.Substring(0, 4)), int.Parse(dateScan.Substring(5, 2)), int.Parse(dateScan.Substring(8, 2)));
 
 
             return new TracingFournisseurDate(res.Split('|')[0], res.Split('|')[1], dt, res.Split('|')[3], res.Split('|')[4]);
@@ -89,9 +89,9 @@ namespace Common.Resources.Managers
             if (res == "")
                 return null;
 
-            string dateToSpeak = res.Split('|')[2];
+            string dateScan = res.Split('|')[2];
 
-            DateTime dt = new DateTime(int.Parse(dateToSpeak.Substring(0, 4)), int.Parse(dateToSpeak.Substring(5, 2)), int.Parse(dateToSpeak.Substring(8, 2)));
+            DateTime dt = new DateTime(int.Parse(dateScan.Substring(0, 4)), int.Parse(dateScan.Substring(5, 2)), int.Parse(dateScan.Substring(8, 2)));
 
             // Fetches only the lot's own columns, so the supplier name is not set.
             return new TracingFournisseurDate(res.Split('|')[0], res.Split('|')[1], dt, res.Split('|')[3]);

@@ -43,12 +43,12 @@ namespace Common.Resources.Managers
         /// </summary>
         public static TracingRecetteLotArticleFournDate CreateNewTracingRecetteLotArticleFournDateAndSaveToDB(string IDTracingRecetteLot, string IDArticleCmd,  string IDTracingFournisseurDate,  double QTE)
         {
-            int trainArticleFournJOurID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE.ToString().Replace(",", ".") + "' );");
+            int DBID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE.ToString().Replace(",", ".") + "' );");
 
-            if (trainArticleFournJOurID == 0)
+            if (DBID == 0)
                 return null;
 
-            return GetTracingRecetteLotArticleFournDateForID(trainArticleFournJOurID);
+            return GetTracingRecetteLotArticleFournDateForID(DBID);
         }
 
         /// <summary>
@@ -110,12 +110,12 @@ namespace Common.Resources.Managers
         /// </summary>
         public static TracingRecetteLotArticleFournDate CreateNewTracingRecetteLotArticleFournDateForBarCodeAndDate(string IDTracingRecetteLot, string IDArticleCmd, string IDTracingFournisseurDate, double QTE)
         {
-            int trainArticleFournJOurID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE.ToString().Replace(",", ".") + "' );");
+            int DBID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLotArticleFournDate` (`ID`, `IDTracingRecetteLot`, `IDArticleCmd`, `IDTracingFournisseurDate`, `QTE`) VALUES (NULL, '" + SqlText.Escape(IDTracingRecetteLot) + "', '" + SqlText.Escape(IDArticleCmd) + "', '" + SqlText.Escape(IDTracingFournisseurDate) + "', '" + QTE.ToString().Replace(",", ".") + "' );");
 
-            if (trainArticleFournJOurID == 0)
+            if (DBID == 0)
                 return null;
 
-            return GetTracingRecetteLotArticleFournDateForID(trainArticleFournJOurID);
+            return GetTracingRecetteLotArticleFournDateForID(DBID);
         }
 
         public static TracingRecetteLotArticleFournDate GetTracingRecetteLotArticleFournDateForID(String DBID)

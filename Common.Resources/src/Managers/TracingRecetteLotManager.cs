@@ -34,12 +34,12 @@ namespace Common.Resources.Managers
         /// </summary>
         public static TracingRecetteLot CreateNewTracingRecetteLotForBarCodeAndDate(string barCodeFourn, DateTime dt)
         {
-            int trainLotId = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLot` (`ID`, `IDRecette`, `NumeroLot`, `CodeBarre`, `IDArticleCmd`) VALUES (NULL, '" + RecetteManager.GetRecetteIDForBarCode(barCodeFourn) + "', '" + dt.ToString("yyMMdd") + "', '" + GenerateBarCodeForTRL(barCodeFourn + dt.ToString("yyMMdd")) + "', NULL );");
+            int DBID = SQLQuery.FnExecInsertQueryREturnID("INSERT INTO `TracingRecetteLot` (`ID`, `IDRecette`, `NumeroLot`, `CodeBarre`, `IDArticleCmd`) VALUES (NULL, '" + RecetteManager.GetRecetteIDForBarCode(barCodeFourn) + "', '" + dt.ToString("yyMMdd") + "', '" + GenerateBarCodeForTRL(barCodeFourn + dt.ToString("yyMMdd")) + "', NULL );");
 
-            if (trainLotId == 0)
+            if (DBID == 0)
                 return null;
 
-            return GetTracingRecetteLotForID(trainLotId);
+            return GetTracingRecetteLotForID(DBID);
         }
 
         public static TracingRecetteLot GetTracingRecetteLotForID(int DBID)
