@@ -88,17 +88,17 @@ namespace Common.Resources.Managers
         /// </summary>
         public static TracingRecetteLot GetTracingRecetteLotForBarCodeRecetteAndDate(String barCodeRecette, DateTime dt)
         {
-            string dateDDMMYY = dt.ToString("yyMMdd");
+            string dateYYMMDD = dt.ToString("yyMMdd");
 
             /// we get the recette item
-            string res = SQLQuery.FnExecSelectQuery("SELECT TracingRecetteLot.ID, TracingRecetteLot.IDRecette, TracingRecetteLot.CodeBarre, Recette.NomRecette, Recette.DLC  FROM TracingRecetteLot, Recette WHERE Recette.ID ='" + RecetteManager.GetRecetteForBarCode(barCodeRecette).getDBID() + "' AND TracingRecetteLot.NumeroLot='" + dateDDMMYY + "'    AND Recette.ID=TracingRecetteLot.IDRecette  ; ");
+            string res = SQLQuery.FnExecSelectQuery("SELECT TracingRecetteLot.ID, TracingRecetteLot.IDRecette, TracingRecetteLot.CodeBarre, Recette.NomRecette, Recette.DLC  FROM TracingRecetteLot, Recette WHERE Recette.ID ='" + RecetteManager.GetRecetteForBarCode(barCodeRecette).getDBID() + "' AND TracingRecetteLot.NumeroLot='" + dateYYMMDD + "'    AND Recette.ID=TracingRecetteLot.IDRecette  ; ");
 
             if (res == "")
                 return null;
 
             // The lot number is taken from the date argument, not from the row; the remaining
             // fields shift down by one compared with the other lot queries.
-            return new TracingRecetteLot(res.Split('|')[0], res.Split('|')[1], dateDDMMYY, res.Split('|')[2], res.Split('|')[3], int.Parse(res.Split('|')[4]));
+            return new TracingRecetteLot(res.Split('|')[0], res.Split('|')[1], dateYYMMDD, res.Split('|')[2], res.Split('|')[3], int.Parse(res.Split('|')[4]));
         }
 
         public static TracingRecetteLot GetRecetteLotForBarCode(String barCode)
