@@ -9,22 +9,22 @@ namespace Common.Resources.Managers
 		public static List<CASCADE_CLIENTS> GetListActiveClients ()
 		{
 			List<CASCADE_CLIENTS> result = new List<CASCADE_CLIENTS> ();
-			string listSauce = SQLQuery.FnExecSelectQuery ("SELECT CASCADE_CLIENTS.ID, CASCADE_CLIENTS.NomClient " +
+			string listClients = SQLQuery.FnExecSelectQuery ("SELECT CASCADE_CLIENTS.ID, CASCADE_CLIENTS.NomClient " +
 				"  FROM CASCADE_CLIENTS" +
 				" WHERE CASCADE_CLIENTS.Active='1' " +
 				" ; ");
 			// An empty result gives null rather than an empty list, so callers must check for
 			// null.
-			if (listSauce == "") {
+			if (listClients == "") {
 				return null;
 			}
 			string substring = ";";
 
 			// Row count is the number of ';' separators, so each row is assumed to end with ';'. A
 			// value containing ';' or '|' would shift the fields.
-			int count = (listSauce.Length - listSauce.Replace (substring, "").Length) / substring.Length;
+			int count = (listClients.Length - listClients.Replace (substring, "").Length) / substring.Length;
 			for (int i = 0; i < count; i = i + 1) {
-				result.Add (new CASCADE_CLIENTS (listSauce.Split (';') [i].Split ('|') [0], listSauce.Split (';') [i].Split ('|') [1]));
+				result.Add (new CASCADE_CLIENTS (listClients.Split (';') [i].Split ('|') [0], listClients.Split (';') [i].Split ('|') [1]));
 			}
 			return result;
 
