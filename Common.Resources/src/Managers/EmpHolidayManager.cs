@@ -13,7 +13,7 @@ namespace Common.Resources.Managers
 		public static int GetSoldeCongeForEmployee(int DBIDEmp)
 		{
 			// Counts one row per holiday date, so each row is one day.
-			int seniorityDays = SQLQuery.FnExecSelectCount("Select COUNT(*) FROM EmpHoliday, Employee " +
+			int approvedDays = SQLQuery.FnExecSelectCount("Select COUNT(*) FROM EmpHoliday, Employee " +
 				"WHERE " +
 				"EmpHoliday.DateHoliday>='" + DateTime.Now.Year + "-01-01' " +
 				"AND EmpHoliday.DateHoliday<='" + DateTime.Now.Year + "-12-31' " +
@@ -26,7 +26,7 @@ namespace Common.Resources.Managers
 			return (int.Parse(SQLQuery.FnExecSelectQueryOneRecordReturn("Select QteHolidayDaysPerYear " +
 				"FROM Employee " +
 				"WHERE Employee.ID='" + DBIDEmp + "' " +
-				" ; ")) - seniorityDays);
+				" ; ")) - approvedDays);
 		}
 	}
 }
