@@ -17,7 +17,7 @@ namespace Common.Resources.Managers
 				"WHERE " +
 				"EmpHoliday.DateHoliday>='" + DateTime.Now.Year + "-01-01' " +
 				"AND EmpHoliday.DateHoliday<='" + DateTime.Now.Year + "-12-31' " +
-				"AND EmpHoliday.EtatDemande='" + 1 + "' " +
+				"AND EmpHoliday.EtatDemande='" + SolConst._HOLIDAY_ACCEPTED + "' " +
 				"AND EmpHoliday.IDEmployee=Employee.ID " +
 				"and Employee.ID='" + DBIDEmp + "' " +
 				" ; ");
