@@ -40,23 +40,22 @@ namespace Common.Resources.Managers
         /// </summary>
         public static string GetNumeroFacture(DateTime dateSortie, string IDPOSFournisseur)
         {
-            string searchString = "";
              // The text ordering works only while all numbers keep the same length; past 9999
              // invoices a year the format changes.
-             searchString = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT NumeroFacture FROM TracingSortieLotsLivraisonFacture WHERE DateSortie LIKE '"+ dateSortie.ToString("yyyy") + "%' AND IDPOSFournisseur='"+ SqlText.Escape(IDPOSFournisseur) + "' ORDER BY NumeroFacture DESC LIMIT 1");
+             string numeroFacture = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT NumeroFacture FROM TracingSortieLotsLivraisonFacture WHERE DateSortie LIKE '"+ dateSortie.ToString("yyyy") + "%' AND IDPOSFournisseur='"+ SqlText.Escape(IDPOSFournisseur) + "' ORDER BY NumeroFacture DESC LIMIT 1");
 
 
-            if (searchString == "")
+            if (numeroFacture == "")
             {
-                searchString = dateSortie.ToString("yyyy") + "0001";
+                numeroFacture = dateSortie.ToString("yyyy") + "0001";
             }
             else
             {
                 // int.Parse throws if the stored number is not numeric or is beyond the int range.
-                searchString = (int.Parse(searchString) + 1).ToString();
+                numeroFacture = (int.Parse(numeroFacture) + 1).ToString();
             }
 
-            return searchString;
+            return numeroFacture;
         }
 
         /// <summary>
