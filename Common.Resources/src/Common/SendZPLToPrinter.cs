@@ -32,8 +32,7 @@ namespace Common.Resources.Common
                     string send = "~hs";
                     theOutStream.WriteLine(send);
                     theOutStream.Flush();
-                    char[] theChars = null;
-                    theChars = new char[200];
+                    char[] theChars = new char[200];
                     // A single Read of up to 200 chars may return only part of the reply; unfilled
                     // chars stay '\0' inside the string.
                     theInStream.Read(theChars, 0, theChars.Length);

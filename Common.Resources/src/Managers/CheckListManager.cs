@@ -61,9 +61,8 @@ namespace Common.Resources.Managers
 
 			string listCheckListLines = SQLQuery.FnExecSelectQuery ("SELECT ID, Titre FROM CHECKLIST_LINES WHERE CHECKLIST_LINES.IDCheckList = '" + SqlText.Escape (iD) + "' AND Active='1' " + "ORDER BY CHECKLIST_LINES.Ordre ;");
 			string substring = ";";
-			int count = 0;
 			// The count uses ';' terminators, and each row needs at least two '|' fields.
-			count = (listCheckListLines.Length - listCheckListLines.Replace(substring,"").Length) / substring.Length;
+			int count = (listCheckListLines.Length - listCheckListLines.Replace(substring,"").Length) / substring.Length;
 			for (int i = 0; i < count; i = i + 1) {
 				array.Add (new CheckListLine (listCheckListLines.Split(';')[i].Split('|')[0],
 					listCheckListLines.Split(';')[i].Split('|')[1]

@@ -18,9 +18,8 @@ namespace Common.Resources.Managers
 				" WHERE IDProduitPromo='" + DBIDProduit + "' AND Active='1' " +
 				"ORDER by Ordre ; ");
 			string substring = ";";
-			int count = 0;
 			// With no rows the count is 0 and the list is empty.
-			count = (listArt.Length - listArt.Replace(substring, "").Length) / substring.Length;
+			int count = (listArt.Length - listArt.Replace(substring, "").Length) / substring.Length;
 			for (int i = 0; i < count; i = i + 1)
 			{
 				PromoProduitArticle prodVendu = new PromoProduitArticle(int.Parse(listArt.Split(';')[i].Split('|')[0])

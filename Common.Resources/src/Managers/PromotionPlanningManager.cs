@@ -29,8 +29,7 @@ namespace Common.Resources.Managers
 				"AND Active='1' AND IDMainPOS='" + SqlText.Escape (IDMainPOS) + "' " +
 				" ORDER BY DateDebut ;");
 			string substring = ";";
-			int count = 0;
-			count = (listRecs.Length - listRecs.Replace(substring, "").Length) / substring.Length;
+			int count = (listRecs.Length - listRecs.Replace(substring, "").Length) / substring.Length;
 			for (int i = 0; i < count; i = i + 1)
 			{
 				// Field 4 (IDMainPOS) is skipped, and fields 5 and 6 are the stock-min dates.
