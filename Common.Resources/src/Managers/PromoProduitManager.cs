@@ -12,8 +12,6 @@ namespace Common.Resources.Managers
 		{
 			string listPromoStr = SQLQuery.FnExecSelectQuery("SELECT ID, NomProduit, Active, IDMainPOS, CodeBarre FROM PromoProduit" +
 				" WHERE ID='" + DBID + "' ;");
-			string substring = ";";
-			int count = (listPromoStr.Length - listPromoStr.Replace(substring, "").Length) / substring.Length;
 			int j = 0;
 
 			PromoProduit ppObj = new PromoProduit(int.Parse(listPromoStr.Split(';')[j].Split('|')[0])
