@@ -98,8 +98,8 @@ namespace Common.Resources.Common
                 String respMAINPOS = SQLQuery.FnExecSelectQuery("SELECT ID, GeoLocation FROM POS  ORDER BY ID  ; ");
 
                 string countposes = ";";
-                // Counts ';' separators, one per row; the division by 1 changes nothing.
-                int nbr_poses = (int)Math.Floor((float)((respMAINPOS.Length - respMAINPOS.Replace(countposes, "").Length)) / 1);
+                // Counts ';' separators, one per row.
+                int nbr_poses = respMAINPOS.Length - respMAINPOS.Replace(countposes, "").Length;
 
                 string count_poses_position = ",";
 
@@ -116,7 +116,7 @@ namespace Common.Resources.Common
 
                    
 
-                    int nb_locations = (int)Math.Floor((float)((geoloc_pos.Length - geoloc_pos.Replace(count_poses_position, "").Length)) / 1);
+                    int nb_locations = geoloc_pos.Length - geoloc_pos.Replace(count_poses_position, "").Length;
 
                     for (int i = 0; i < nb_locations; i++)
                     {

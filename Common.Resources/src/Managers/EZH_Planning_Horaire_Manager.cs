@@ -122,7 +122,7 @@ namespace Common.Resources.Managers
             string count = ";";
             // Row count is the number of ';' separators, so each row must end with ';' and an
             // empty response gives zero rows.
-            int nbr_days = (int)Math.Floor((float)(Regex.Split(responseGOT, count).Length - 1));
+            int nbr_days = Regex.Split(responseGOT, count).Length - 1;
 
             for (int i = 0; i < nbr_days; i++)
             {
@@ -146,7 +146,7 @@ namespace Common.Resources.Managers
 
            
             string count = ";";
-            int nbr_days = (int)Math.Floor((float)(Regex.Split(responseGOT, count).Length - 1));
+            int nbr_days = Regex.Split(responseGOT, count).Length - 1;
 
             for (int i = 0; i < nbr_days; i++)
             {
@@ -167,7 +167,7 @@ namespace Common.Resources.Managers
             String responseGOT = SQLQuery.FnExecSelectQuery("SELECT ID, DBIDEmp, DateTimeStart, DateTimeStop, PlageHoraire , IDMainPOS, HoursWorked,HSHHours FROM EZH_Planning_Horaire WHERE DateTimeStop<='" + to.ToString("yyyy-MM-dd 23:59:59") + "' AND DateTimeStart>='" + from.ToString("yyyy-MM-dd 00:00:01") + "' ");
 
             string count = ";";
-            int nbr_days = (int)Math.Floor((float)(Regex.Split(responseGOT, count).Length - 1));
+            int nbr_days = Regex.Split(responseGOT, count).Length - 1;
 
             for (int i = 0; i < nbr_days; i++)
             {
@@ -192,7 +192,7 @@ namespace Common.Resources.Managers
             String responseGOT = SQLQuery.FnExecSelectQuery("SELECT ID, DBIDEmp, DateTimeStart, DateTimeStop, PlageHoraire , IDMainPOS, HoursWorked,HSHHours FROM EZH_Planning_Horaire WHERE DateTimeStop<='" + to.ToString("yyyy-MM-dd 23:59:59") + "' AND DateTimeStart>='" + from.ToString("yyyy-MM-dd 00:00:01") + "' AND IDMainPOS='"+IDMainPOS+ "' ORDER BY DateTimeStart ; ");
 
             string count = ";";
-            int nbr_days = (int)Math.Floor((float)(Regex.Split(responseGOT, count).Length - 1));
+            int nbr_days = Regex.Split(responseGOT, count).Length - 1;
 
             for (int i = 0; i < nbr_days; i++)
             {
