@@ -29,9 +29,7 @@ namespace Common.Resources.Managers
         public static string GetArticleLibelleForID(string ID)
         {
 
-            string result = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT Article_cmd.Libelle FROM Article_cmd  WHERE Article_cmd.ID='" + EscapeSql(ID) + "' ;");
-
-            return result;
+            return SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT Article_cmd.Libelle FROM Article_cmd  WHERE Article_cmd.ID='" + EscapeSql(ID) + "' ;");
         }
 
 
@@ -39,9 +37,7 @@ namespace Common.Resources.Managers
         {
 
             // The integer ID is concatenated without escaping, since an int cannot carry quotes.
-            ArticleCmd result = GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat, Article_cmd.Reference  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.ID='" + ID + "' ;"));
-
-            return result;
+            return GetArticle(SQLQuery.FnExecSelectQuery("SELECT Article_cmd.ID, Article_cmd.IDArticle ,IDMainPos, Libelle, Ordre, StockMin, Arrondis,  POS.LongName, DLC, Article_cmd.PrixAchat, Article_cmd.Reference  FROM Article_cmd, POS WHERE POS.ID=Article_cmd.IDMainPos  AND Article_cmd.ID='" + ID + "' ;"));
         }
 
         public static string GetFournisseurIDFromDBForArticleID(string ID)
@@ -310,11 +306,7 @@ namespace Common.Resources.Managers
                 return null;
             }
 
-            ArticleCmd result = new ArticleCmd(hayStack.Split('|')[0], hayStack.Split('|')[1], hayStack.Split('|')[2], hayStack.Split('|')[3], int.Parse(hayStack.Split('|')[4]), double.Parse(hayStack.Split('|')[5].Replace('.', ',')), double.Parse(hayStack.Split('|')[6].Replace('.', ',')), hayStack.Split('|')[7], int.Parse(hayStack.Split('|')[8]));
-    
-
-
-            return result;
+            return new ArticleCmd(hayStack.Split('|')[0], hayStack.Split('|')[1], hayStack.Split('|')[2], hayStack.Split('|')[3], int.Parse(hayStack.Split('|')[4]), double.Parse(hayStack.Split('|')[5].Replace('.', ',')), double.Parse(hayStack.Split('|')[6].Replace('.', ',')), hayStack.Split('|')[7], int.Parse(hayStack.Split('|')[8]));
         }
 
         public static string GetArticleLightForStockCommanderListing(String hayStack)
