@@ -53,21 +53,18 @@ namespace Common.Resources.Managers
 		public static string getListArticle_produit_fini ()
 		{
 			// Covers all outlets, unlike the PerPos variants.
-			string listCmd = SQLQuery.FnExecSelectQuery ("SELECT ID, Libelle, CodeBarre, DLC FROM Article_produit_fini WHERE Active='1' ORDER BY Libelle  ; ");
-			return listCmd;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID, Libelle, CodeBarre, DLC FROM Article_produit_fini WHERE Active='1' ORDER BY Libelle  ; ");
 		}
 
 		public static string getListIDArticle_produit_finiPerPos (string DBIDPos)
 		{
 			// Returns only IDs, still ';'-terminated.
-			string listCmd = SQLQuery.FnExecSelectQuery ("SELECT ID FROM Article_produit_fini WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Libelle  ; ");
-			return listCmd;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID FROM Article_produit_fini WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Libelle  ; ");
 		}
 
 		public static string getListArticle_produit_finiPerPos (string DBIDPos)
 		{
-			string listCmd = SQLQuery.FnExecSelectQuery ("SELECT ID, Libelle, CodeBarre, DLC FROM Article_produit_fini WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Libelle  ; ");
-			return listCmd;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID, Libelle, CodeBarre, DLC FROM Article_produit_fini WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Libelle  ; ");
 		}
 
 

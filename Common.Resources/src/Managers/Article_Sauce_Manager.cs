@@ -67,15 +67,13 @@ namespace Common.Resources.Managers
 
 		public static string getListArticle_Sauce ()
 		{
-			string listSauce = SQLQuery.FnExecSelectQuery ("SELECT ID FROM SauceArticle WHERE Active='1' ORDER BY Ordre  ; ");
-			return listSauce;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID FROM SauceArticle WHERE Active='1' ORDER BY Ordre  ; ");
 		}
 
 		public static string getListArticle_SauceForPOS (string IDMainPOS)
 		{
 			// Ordered by location first, so the walk goes location by location.
-			string listSauce = SQLQuery.FnExecSelectQuery ("SELECT ID FROM SauceArticle WHERE Active='1' AND IDMainPOS='" + SqlText.Escape (IDMainPOS) + "' ORDER BY IDLocation, Ordre  ; ");
-			return listSauce;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID FROM SauceArticle WHERE Active='1' AND IDMainPOS='" + SqlText.Escape (IDMainPOS) + "' ORDER BY IDLocation, Ordre  ; ");
 		}
 
 		/// <summary>

@@ -45,8 +45,7 @@ namespace Common.Resources.Managers
 		public static string getListArticle_bac_cruditesPerPos (string DBIDPos)
 		{
 			// Returns the raw rows, ordered by label.
-			string listCmd = SQLQuery.FnExecSelectQuery ("SELECT ID, Libelle, CodeBarre, DLC FROM Article_bac_crudites WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Libelle  ; ");
-			return listCmd;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID, Libelle, CodeBarre, DLC FROM Article_bac_crudites WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Libelle  ; ");
 		}
 
 

@@ -39,8 +39,7 @@ namespace Common.Resources.Managers
 
 		public static string getListCheckListPerPos (string DBIDPos)
 		{
-			string listCmd = SQLQuery.FnExecSelectQuery ("SELECT ID, Titre, CodeBarre, Active FROM CHECKLIST WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Titre  ; ");
-			return listCmd;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID, Titre, CodeBarre, Active FROM CHECKLIST WHERE Active='1' AND IDMainPos='" + SqlText.Escape (DBIDPos) + "' ORDER BY Titre  ; ");
 		}
 
 		public static string GetTitreCheckListForBarCode (string barCode)

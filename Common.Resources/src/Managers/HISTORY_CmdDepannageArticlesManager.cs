@@ -10,7 +10,7 @@ namespace Common.Resources.Managers
 		/// </summary>
 		public static string getListArticleDepannageCmdForPOSForToday (string IDMainPOS)
 		{
-			string listArt = SQLQuery.FnExecSelectQuery ("SELECT " +
+			return SQLQuery.FnExecSelectQuery ("SELECT " +
 				" Article_cmd.Libelle, HISTORY_CmdDepannageArticles.QTE " +
 				", Article_cmd.Reference " +
 				", Article_cmd.IDFournisseur " +
@@ -19,7 +19,6 @@ namespace Common.Resources.Managers
 				" AND HISTORY_CmdDepannageArticles.DateCreation='" + DateTime.Today.ToString ("yyyy-MM-dd") + "' " +
 				" AND HISTORY_CmdDepannageArticles.MailSentToFourn='" + 0 + "' " +
 				" ORDER BY Article_cmd.IDFournisseur , Ordre ASC; ");
-			return listArt;
 		}
 
 		/// <summary>

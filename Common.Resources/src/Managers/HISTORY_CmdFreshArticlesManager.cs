@@ -11,7 +11,7 @@ namespace Common.Resources.Managers
 		/// </summary>
 		public static string getListArticleFreshCmdForPOSForToday (string IDMainPOS)
 		{
-			string listArt = SQLQuery.FnExecSelectQuery ("SELECT " +
+			return SQLQuery.FnExecSelectQuery ("SELECT " +
 				" Article_cmd.Libelle, HISTORY_CmdFreshArticles.QTE " +
 				", Article_cmd.Reference, Article_cmd.IDFournisseur" +
 				", StockCmd_Fournisseurs.email " +
@@ -21,7 +21,6 @@ namespace Common.Resources.Managers
 				" AND HISTORY_CmdFreshArticles.MailSentToFourn='" + 0 + "' " +
 				" AND StockCmd_Fournisseurs.ID=Article_cmd.IDFournisseur" +
 				" ORDER BY Article_cmd.IDFournisseur, Article_cmd.Ordre ASC; ");
-			return listArt;
 		}
 
 		/// <summary>

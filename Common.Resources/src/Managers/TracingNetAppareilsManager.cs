@@ -48,8 +48,7 @@ namespace Common.Resources.Managers
 		public static string getListTracingNetAppareilsPerPos (string DBIDPos)
 		{
 			// Returns the raw "f|f|f|f;" rows for the caller to split.
-			string listCmd = SQLQuery.FnExecSelectQuery ("SELECT ID, NomAppareil, CodeBarre, FreqNett FROM TracingNetAppareils WHERE Active='1' AND IDMainPOS='" + SqlText.Escape (DBIDPos) + "' ORDER BY NomAppareil  ; ");
-			return listCmd;
+			return SQLQuery.FnExecSelectQuery ("SELECT ID, NomAppareil, CodeBarre, FreqNett FROM TracingNetAppareils WHERE Active='1' AND IDMainPOS='" + SqlText.Escape (DBIDPos) + "' ORDER BY NomAppareil  ; ");
 		}
 
 
