@@ -50,9 +50,9 @@ namespace Common.Resources.Managers
         /// An empty result is mapped to null so callers can test for a missing address with one
         /// check.
         /// </summary>
-        public static string GetemailFournDepannageDayForID(string v)
+        public static string GetemailFournDepannageDayForID(string ID)
         {
-            string retour= SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageDay FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(v) + "';");
+            string retour= SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageDay FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(ID) + "';");
             if (retour == "")
             {
                 return null;
@@ -60,9 +60,9 @@ namespace Common.Resources.Managers
             return retour;
         }
 
-        public static string GetemailFournBISDepannageForID(string v)
+        public static string GetemailFournBISDepannageForID(string ID)
         {
-            string retour = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageBis FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(v) + "';");
+            string retour = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageBis FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(ID) + "';");
             if (retour == "")
             {
                 return null;
@@ -70,9 +70,9 @@ namespace Common.Resources.Managers
             return retour;
         }
 
-        public static string GetemailFournDepannageEveningForID(string v)
+        public static string GetemailFournDepannageEveningForID(string ID)
         {
-            string retour = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageEvening FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(v) + "';");
+            string retour = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageEvening FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(ID) + "';");
             if (retour == "")
             {
                 return null;
@@ -80,9 +80,9 @@ namespace Common.Resources.Managers
             return retour;
         }
 
-        public static string GetemailFournORDERepannageForID(string v)
+        public static string GetemailFournORDERepannageForID(string ID)
         {
-            string retour = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageOrder FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(v) + "';");
+            string retour = SQLQuery.FnExecSelectQueryOneRecordReturn("SELECT emailFournDepannageOrder FROM StockCmd_Fournisseurs WHERE ID='" + SqlText.Escape(ID) + "';");
             if (retour == "")
             {
                 return null;
